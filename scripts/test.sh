@@ -1,0 +1,6 @@
+#!/usr/bin/env bash
+# The one command: installs what is missing, builds and runs all tests.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+bash scripts/setup.sh
+dotnet test Welririx.sln
