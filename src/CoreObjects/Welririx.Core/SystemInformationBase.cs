@@ -20,6 +20,7 @@ namespace Welririx.Core {
   
   
   using Welririx.Core.Business;
+  using Component = Welririx.Core.Business.Component;
   
   
   using Welririx.Core.Common;
@@ -34,6 +35,8 @@ namespace Welririx.Core {
     private SystemInformationBaseData _systemInformationBaseData = new SystemInformationBaseData();
     
     private static object m_SchemaTableSync = new object();
+    
+    public const string SystemLicenseValue = "";
     
     public SystemInformationBase() 
         : base() {

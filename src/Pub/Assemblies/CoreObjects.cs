@@ -16,6 +16,9 @@ namespace Welririx.Core
     using Welririx.Core.Data.Paging;
     using Welririx.Core.Security;
     using Welririx.Core.Utility;
+    using Component = Welririx.Core.Business.Component;
+    using ComponentCollection = Welririx.Core.Business.ComponentCollection;
+    using IComponent = Welririx.Core.Business.IComponent;
 
     [GeneratedCode("Component Generator Rev 8.4.0.0", "8.4.0.0")]
     public class SystemUserLogCollectionBase : ComponentCollection, ISystemUserLogCollectionBase, IComponentCollection, IComponent, INonValidateComponent, IReadOnlyComponent, IDisposable, IXmlSerializable, ITransactable, IStateManager, IPager, System.Collections.ICollection, System.Collections.IEnumerable, IListSource

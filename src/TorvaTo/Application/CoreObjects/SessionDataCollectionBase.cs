@@ -6,6 +6,8 @@ using System.Xml.Serialization;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
+using Component = Welririx.Core.Business.Component;
+using ComponentCollection = Welririx.Core.Business.ComponentCollection;
 
 namespace Welririx.Core
 {

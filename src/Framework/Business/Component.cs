@@ -1,0 +1,405 @@
+namespace Welririx.Core.Business
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Data;
+	using System.Linq;
+	using System.Runtime.Serialization;
+	using System.Text;
+	using Welririx.Core.AccessControl;
+	using Welririx.Core.Data;
+
+	/// <summary>
+	/// A business component over one table row. The generated subclass gives its table
+	/// (GetTheSchemaTable), its key and ID columns, and its values through GetDataValue and
+	/// SetDataValue; this class loads, inserts, updates and deletes the row.
+	/// </summary>
+	[Serializable]
+	public abstract class Component : IComponent, ITransactable, IStateManager, INonValidateComponent
+	{
+		protected string m_sTableName;
+		private readonly List<DBRef> m_KeyColumns = new List<DBRef>();
+		private readonly List<DBRef> m_IDColumns = new List<DBRef>();
+		private readonly List<DBParentLinkage> m_ParentLinkages = new List<DBParentLinkage>();
+		private bool m_IsLoaded;
+		private bool m_AutoLoadTried;
+		private bool m_Busy;
+
+		protected Component()
+		{
+		}
+
+		protected Component(SerializationInfo info, StreamingContext context) : this()
+		{
+		}
+
+		#region State
+		public List<DBRef> KeyColumns { get { return m_KeyColumns; } }
+		public List<DBRef> IDColumns { get { return m_IDColumns; } }
+		public List<DBParentLinkage> ParentLinkages { get { return m_ParentLinkages; } }
+
+		public bool IsValid { get; protected set; }
+
+		public bool IsLoaded
+		{
+			get { return m_IsLoaded; }
+			protected set
+			{
+				m_IsLoaded = value;
+				m_AutoLoadTried = value;
+			}
+		}
+
+		/// <summary>The component that holds this one, told when this one's key changes.</summary>
+		public IComponent Parent { get; set; }
+
+		public IAccessUser UserInfo { get; set; }
+
+		protected ComponentProcessStatus ComponentStatus { get; private set; }
+
+		public abstract string SystemLicense { get; }
+
+		/// <summary>A component whose SystemLicense is empty needs no licence; no other is licensed here.</summary>
+		public virtual bool IsLicensed
+		{
+			get { return string.IsNullOrEmpty(SystemLicense); }
+		}
+
+		public virtual bool IsEffective
+		{
+			get { return true; }
+		}
+
+		public abstract IComponentData UnderlyingDataStore { get; }
+
+		public IComponentData StateManager
+		{
+			get { return UnderlyingDataStore; }
+		}
+
+		public bool IsDirty()
+		{
+			return UnderlyingDataStore.IsDirty();
+		}
+
+		public bool IsDirty(string column)
+		{
+			return UnderlyingDataStore.IsDirty(column);
+		}
+
+		public bool IsNull(string column)
+		{
+			return UnderlyingDataStore.IsNull(column);
+		}
+
+		public string ProviderName
+		{
+			get { return GetProvider().Name; }
+		}
+
+		public virtual CDBProvider GetProvider()
+		{
+			return UserInfo != null ? UserInfo.UsersDefaultProvider : ServerApplication.DefaultProvider;
+		}
+
+		public static bool IsEmptyValue(object value)
+		{
+			if (value == null || value is DBNull) return true;
+			if (value is string) return ((string)value).Length == 0;
+			if (value is int) return (int)value == NullDefault.IntDefault;
+			if (value is DateTime) return (DateTime)value == NullDefault.DateTimeDefault;
+			return false;
+		}
+		#endregion
+
+		#region Values
+		public virtual object GetDataValue(string name)
+		{
+			return null;
+		}
+
+		public virtual Result SetDataValue(string name, object value)
+		{
+			return new Result(28012, ResultSeverity.Error, LoadLocalString("Component_ErrorUnknownColumn", name, GetType().Name));
+		}
+
+		public virtual void SetDefaultValues()
+		{
+		}
+
+		/// <summary>Raised when a column's value changes.</summary>
+		public event Action<string, object> PropertyChanged;
+
+		protected void InternalOnPropertyChanged(string column, object value)
+		{
+			IsValid = false;
+			if (PropertyChanged != null) PropertyChanged(column, value);
+		}
+
+		protected void NotifyParent()
+		{
+			Component parent = Parent as Component;
+			if (parent != null) parent.IsValid = false;
+		}
+
+		/// <summary>
+		/// True when a getter may load the row first: the component is not loaded, has not
+		/// tried yet, is not busy loading or saving, and its key is set.
+		/// </summary>
+		protected bool CanAutoLoad(string column)
+		{
+			return !m_IsLoaded && !m_AutoLoadTried && !m_Busy
+				&& m_KeyColumns.Count > 0 && m_KeyColumns.All(k => !IsNull(k.Column));
+		}
+
+		public string LoadLocalString(string name, params string[] args)
+		{
+			return LocalStrings.Get(name, args);
+		}
+		#endregion
+
+		#region Schema
+		protected abstract Result GetTheSchemaTable(out SchemaTable oTable);
+
+		protected Result AppendParentClassColumnsToSchema(ref SchemaTable oTable)
+		{
+			return Result.Success;
+		}
+
+		public SchemaTable Schema
+		{
+			get
+			{
+				SchemaTable table;
+				GetTheSchemaTable(out table).Assert("No schema for " + GetType().FullName);
+				return table;
+			}
+		}
+
+		protected virtual Result CheckAllRequired()
+		{
+			return Result.Success;
+		}
+
+		protected virtual Result CheckChildrenInDatabase()
+		{
+			return Result.Success;
+		}
+		#endregion
+
+		#region Transactions
+		public Result BeginTransaction(string savePoint)
+		{
+			return GetProvider().BeginTransaction(savePoint);
+		}
+
+		public Result CommitTransaction(string savePoint)
+		{
+			return GetProvider().CommitTransaction(savePoint);
+		}
+
+		public Result RollBackTransaction(string savePoint)
+		{
+			return GetProvider().RollBackTransaction(savePoint);
+		}
+		#endregion
+
+		#region CRUD
+		public virtual Result Add()
+		{
+			return AddInternal();
+		}
+
+		public virtual Result Update()
+		{
+			return UpdateInternal();
+		}
+
+		public virtual Result Delete()
+		{
+			return DeleteInternal();
+		}
+
+		/// <summary>Loads by key when the key is set, else by the ID columns.</summary>
+		public virtual Result Load()
+		{
+			return m_KeyColumns.All(k => !IsNull(k.Column)) ? LoadByKey() : LoadByID();
+		}
+
+		public Result LoadByKey()
+		{
+			return LoadWhere(m_KeyColumns);
+		}
+
+		public Result LoadByID()
+		{
+			return LoadWhere(m_IDColumns);
+		}
+
+		/// <summary>Success when the row with this key is in the database.</summary>
+		public virtual Result CheckInDatabase()
+		{
+			return Run(ComponentProcessStatus.None, () =>
+			{
+				DBParameterCollection parameters = new DBParameterCollection();
+				string sql = "select count(*) from " + Schema.QualifiedName + " where " + WhereColumns(m_KeyColumns, parameters);
+				object count = GetProvider().Fill(sql, parameters).Tables[0].Rows[0][0];
+				return Convert.ToInt64(count) > 0 ? Result.Success
+					: new Result(3540001, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", Schema.CommonID));
+			});
+		}
+
+		protected Result AddInternal()
+		{
+			return Run(ComponentProcessStatus.New, () =>
+			{
+				SchemaTable table = Schema;
+				foreach (DBRef key in m_KeyColumns)
+				{
+					SchemaColumn column = table.GetColumn(key.Column);
+					if (IsNull(key.Column) && column != null && !string.IsNullOrEmpty(column.RefTable))
+					{
+						object next = GetProvider().Fill("select nextval('" + table.Owner + "." + column.RefTable + "')", null).Tables[0].Rows[0][0];
+						Result keyResult = SetDataValue(key.Column, Convert.ToInt32(next));
+						if (keyResult.HasFailed) return keyResult;
+					}
+				}
+				Result result = CheckAllRequired();
+				if (result.HasFailed) return result;
+
+				List<SchemaColumn> columns = table.AllColumns.Where(c => !IsNull(c.Name)).ToList();
+				DBParameterCollection parameters = new DBParameterCollection();
+				StringBuilder values = new StringBuilder();
+				foreach (SchemaColumn column in columns)
+				{
+					values.Append(values.Length > 0 ? ", " : "").Append("@p" + parameters.Count);
+					parameters.Add("p" + parameters.Count, GetDataValue(column.Name));
+				}
+				GetProvider().Execute("insert into " + table.QualifiedName + " (" + string.Join(", ", columns.Select(c => c.Name)) + ") values (" + values + ")", parameters);
+				UnderlyingDataStore.ClearDirty();
+				IsLoaded = true;
+				return result;
+			});
+		}
+
+		protected Result UpdateInternal()
+		{
+			return Run(ComponentProcessStatus.Update, () =>
+			{
+				Result result = CheckAllRequired();
+				if (result.HasFailed) return result;
+				SchemaTable table = Schema;
+				List<SchemaColumn> dirty = table.AllColumns.Where(c => IsDirty(c.Name)).ToList();
+				if (dirty.Count == 0) return result;
+
+				DBParameterCollection parameters = new DBParameterCollection();
+				StringBuilder set = new StringBuilder();
+				foreach (SchemaColumn column in dirty)
+				{
+					set.Append(set.Length > 0 ? ", " : "").Append(column.Name + " = @p" + parameters.Count);
+					parameters.Add("p" + parameters.Count, IsNull(column.Name) ? null : GetDataValue(column.Name));
+				}
+				string where = WhereColumns(m_KeyColumns, parameters);
+				if (GetProvider().Execute("update " + table.QualifiedName + " set " + set + " where " + where, parameters) == 0)
+					return Result.NoDataFound;
+				UnderlyingDataStore.ClearDirty();
+				IsLoaded = true;
+				return result;
+			});
+		}
+
+		protected Result DeleteInternal()
+		{
+			return Run(ComponentProcessStatus.Delete, () =>
+			{
+				DBParameterCollection parameters = new DBParameterCollection();
+				string where = WhereColumns(m_KeyColumns, parameters);
+				if (GetProvider().Execute("delete from " + Schema.QualifiedName + " where " + where, parameters) == 0)
+					return Result.NoDataFound;
+				IsLoaded = false;
+				return Result.Success;
+			});
+		}
+
+		private Result LoadWhere(List<DBRef> columns)
+		{
+			m_AutoLoadTried = true;
+			return Run(ComponentProcessStatus.None, () =>
+			{
+				if (columns.Count == 0) return Result.NoDataFound;
+				DBParameterCollection parameters = new DBParameterCollection();
+				string sql = "select * from " + Schema.QualifiedName + " where " + WhereColumns(columns, parameters);
+				DataTable rows = GetProvider().Fill(sql, parameters).Tables[0];
+				return rows.Rows.Count == 0 ? Result.NoDataFound : Fill(rows.Rows[0]);
+			});
+		}
+
+		/// <summary>Takes the values of a row, then counts as loaded and clean.</summary>
+		internal Result Fill(DataRow row)
+		{
+			bool busy = m_Busy;
+			m_Busy = true;
+			try
+			{
+				Result result = Result.Success;
+				foreach (SchemaColumn column in Schema.AllColumns)
+					if (row.Table.Columns.Contains(column.Name))
+						result += SetDataValue(column.Name, column.FromDatabase(row[column.Name]));
+				UnderlyingDataStore.ClearDirty();
+				IsLoaded = true;
+				IsValid = true;
+				return result;
+			}
+			finally
+			{
+				m_Busy = busy;
+			}
+		}
+
+		/// <summary>column = @p for each set column, column is null for each null one.</summary>
+		private string WhereColumns(IEnumerable<DBRef> columns, DBParameterCollection parameters)
+		{
+			List<string> parts = new List<string>();
+			foreach (DBRef column in columns)
+			{
+				if (IsNull(column.Column))
+					parts.Add(column.Column + " is null");
+				else
+				{
+					parts.Add(column.Column + " = @p" + parameters.Count);
+					parameters.Add("p" + parameters.Count, GetDataValue(column.Column));
+				}
+			}
+			return string.Join(" and ", parts);
+		}
+
+		private Result Unlicensed()
+		{
+			return new Result(2050, ResultSeverity.Error, LoadLocalString("Component_ErrorNotLicensed", GetType().Name));
+		}
+
+		/// <summary>Runs database work with auto-load off, turning an exception into a failed Result.</summary>
+		protected Result Run(ComponentProcessStatus status, Func<Result> work)
+		{
+			if (!IsLicensed) return Unlicensed();
+			bool busy = m_Busy;
+			ComponentProcessStatus previous = ComponentStatus;
+			m_Busy = true;
+			ComponentStatus = status;
+			try
+			{
+				return work();
+			}
+			catch (Exception e)
+			{
+				return new Result(2030, ResultSeverity.Error, e.Message, e);
+			}
+			finally
+			{
+				m_Busy = busy;
+				ComponentStatus = previous;
+			}
+		}
+		#endregion
+	}
+}
