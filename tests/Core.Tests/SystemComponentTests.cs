@@ -49,5 +49,134 @@ namespace Welririx.Core.Tests
 			Assert.True(refused.HasFailed);
 			Assert.Contains("UserName is required for SystemUserLog", refused.Description);
 		}
+
+		[Fact]
+		public void SessionDataKeepsObjectsAndLoadsBySessionAppletAndKey()
+		{
+			string session = Guid.NewGuid().ToString("N").Substring(0, 20);
+			foreach (string applet in new[] { "A1", null })
+			{
+				ISessionData data = New<ISessionData>("Welririx.Core.SessionData");
+				data.SessionId = session;
+				data.AppletId = applet;
+				data.DataKey = "grid";
+				data.DataValue = new[] { 3, 1, 4 };
+				Assert.True(data.Add().IsSuccess);
+			}
+
+			ISessionDataCollection all = New<ISessionDataCollection>("Welririx.Core.SessionDataCollection");
+			Assert.True(all.Load(session).IsSuccess);
+			Assert.Equal(2, all.Count);
+
+			ISessionDataCollection withoutApplet = New<ISessionDataCollection>("Welririx.Core.SessionDataCollection");
+			withoutApplet.Load(session, null);
+			Assert.Single(withoutApplet);
+			Assert.Equal("", ((ISessionData)withoutApplet[0]).AppletId);
+
+			ISessionDataCollection byKey = New<ISessionDataCollection>("Welririx.Core.SessionDataCollection");
+			byKey.Load(session, "A1", "grid");
+			ISessionData fresh = New<ISessionData>("Welririx.Core.SessionData");
+			fresh.SessionDataKey = ((ISessionData)byKey[0]).SessionDataKey;
+			Assert.Equal(new[] { 3, 1, 4 }, (int[])fresh.DataValue);
+
+			Assert.True(byKey.Load(session, "A1", "other").IsNoDataFound);
+			Assert.Empty(byKey);
+		}
+
+		[Fact]
+		public void PreferencesSaveThenUpdateAndLoadTheirXml()
+		{
+			string owner = Guid.NewGuid().ToString("N").Substring(0, 20);
+			XmlDocument xml = new XmlDocument();
+			xml.LoadXml("<prefs><grid rows=\"10\" /></prefs>");
+			IPreferences prefs = New<IPreferences>("Welririx.Core.Preferences");
+			prefs.ObjectKey = owner;
+			prefs.ObjectType = "Grid";
+			Assert.True(prefs.SavePrefs(xml).IsSuccess);
+			int key = prefs.PreferencesKey;
+			xml.DocumentElement.SetAttribute("v", "2");
+			Assert.True(prefs.SavePrefs(xml).IsSuccess);
+			Assert.Equal(key, prefs.PreferencesKey);
+
+			IPreferences loaded = New<IPreferences>("Welririx.Core.Preferences");
+			loaded.ObjectKey = owner;
+			loaded.ObjectType = "Grid";
+			XmlDocument read;
+			Assert.True(loaded.LoadPrefs(out read).IsSuccess);
+			Assert.Equal(xml.OuterXml, read.OuterXml);
+
+			loaded.Data = "not xml";
+			Assert.True(loaded.Update().IsSuccess);
+			Assert.True(New<IPreferences>("Welririx.Core.Preferences").LoadPrefs(out read).IsNoDataFound);
+			IPreferences broken = New<IPreferences>("Welririx.Core.Preferences");
+			broken.ObjectKey = owner;
+			broken.ObjectType = "Grid";
+			Assert.True(broken.LoadPrefs(out read).HasFailed);
+
+			broken.Data = "";
+			Assert.True(broken.Update().IsSuccess);
+			IPreferences empty = New<IPreferences>("Welririx.Core.Preferences");
+			empty.ObjectKey = owner;
+			empty.ObjectType = "Grid";
+			Assert.True(empty.LoadPrefs(out read).IsNoDataFound);
+			Assert.Null(read);
+		}
+
+		[Fact]
+		public void SystemInformationUnderItsStringKeyAndEffectiveDates()
+		{
+			string key = Guid.NewGuid().ToString("N");
+			ISystemInformation info = New<ISystemInformation>("Welririx.Core.SystemInformation");
+			info.Key = key;
+			info.Value = "8.4";
+			info.Description = "version";
+			Assert.True(info.Add().IsSuccess);
+			Assert.True(info.IsEffective);
+
+			ISystemInformation loaded = New<ISystemInformation>("Welririx.Core.SystemInformation");
+			loaded.Key = key;
+			Assert.Equal("8.4", loaded.Value);
+			loaded.ExpireDate = DateTime.Today.AddDays(-1);
+			Assert.False(loaded.IsEffective);
+			loaded.ExpireDate = DateTime.Today;
+			loaded.EffectiveDate = DateTime.Today.AddDays(1);
+			Assert.False(loaded.IsEffective);
+			loaded.EffectiveDate = DateTime.Today;
+			Assert.True(loaded.IsEffective);
+			Assert.True(loaded.Update().IsSuccess);
+
+			ISystemInformationCollection all = New<ISystemInformationCollection>("Welririx.Core.SystemInformationCollection");
+			Assert.True(all.Load().IsSuccess);
+			ISystemInformationCollection byValue = New<ISystemInformationCollection>("Welririx.Core.SystemInformationCollection");
+			DBOperativeCollection criteria = new DBOperativeCollection();
+			criteria.Add(new IDOperativeByCommonID("Core", "SystemInformation.Key", key));
+			Assert.True(byValue.Load(criteria).IsSuccess);
+			Assert.Equal(DateTime.Today, ((ISystemInformation)byValue[0]).EffectiveDate);
+
+			Assert.True(loaded.Delete().IsSuccess);
+			Assert.True(byValue.Load(criteria).IsNoDataFound);
+		}
+
+		[Theory]
+		[InlineData("Welririx.Core.SystemUserLog", "USRNAME", "SystemUserLog.UserName")]
+		[InlineData("Welririx.Core.Preferences", "OBJKEY", "Preferences.ObjectKey")]
+		public void CollectionsLoadAllRowsAndRowsMatchingACriterion(string moniker, string column, string commonID)
+		{
+			string value = Guid.NewGuid().ToString("N").Substring(0, 20);
+			IComponent row = New<IComponent>(moniker);
+			row.SetDataValue(column, value);
+			Assert.True(row.Add().IsSuccess);
+
+			IComponentCollection all = New<IComponentCollection>(moniker + "Collection");
+			Assert.True(all.Load().IsSuccess);
+			IComponentCollection matching = New<IComponentCollection>(moniker + "Collection");
+			DBOperativeCollection criteria = new DBOperativeCollection();
+			criteria.Add(new IDOperativeByCommonID("Core", commonID, value));
+			Assert.True(matching.Load(criteria).IsSuccess);
+			IComponent found = (IComponent)Assert.Single(matching);
+			Assert.IsType(row.GetType(), found);
+			Assert.Equal(value, found.GetDataValue(column));
+			Assert.True(all.Count >= matching.Count);
+		}
 	}
 }
