@@ -144,6 +144,8 @@ namespace Welririx.Core
 			}
 		} 
 		
+		private const string szLicense = "";
+
 		public override string SystemLicense
 		{
 			get{return szLicense;}

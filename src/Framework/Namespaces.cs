@@ -22,3 +22,11 @@ namespace Welririx.Core.Business.Query { internal static class NamespaceMarker {
 namespace Welririx.Core.Data.Paging { internal static class NamespaceMarker { } }
 namespace Welririx.Core.Data.Collections { internal static class NamespaceMarker { } }
 namespace Welririx.Logging { internal static class NamespaceMarker { } }
+namespace Welririx.Core.Transactions { internal static class NamespaceMarker { } }
+namespace Welririx.Core.Queries { internal static class NamespaceMarker { } }
+namespace Welririx.Core.MetaData { internal static class NamespaceMarker { } }
+namespace Welririx.MetaData.Validation { internal static class NamespaceMarker { } }
+namespace Welririx.MetaDataSettings.Generation { internal static class NamespaceMarker { } }
+namespace Welririx.MetaDataSettings.Templates { internal static class NamespaceMarker { } }
+namespace Welririx.Collections { internal static class NamespaceMarker { } }
+namespace Welririx.Systems.CodeDom { internal static class NamespaceMarker { } }

@@ -3,7 +3,9 @@ namespace Welririx.Core
 	using System;
 	using System.Collections.Generic;
 	using System.Configuration;
+	using System.IO;
 	using System.Linq;
+	using System.Reflection;
 	using Npgsql;
 	using Welririx.Core.AccessControl;
 	using Welririx.Core.Business;
@@ -20,6 +22,11 @@ namespace Welririx.Core
 		private static readonly Dictionary<string, CDBProvider> s_Providers = new Dictionary<string, CDBProvider>(StringComparer.OrdinalIgnoreCase);
 
 		public static readonly Logger Log = new Logger();
+		public static readonly ConfigContext ConfigContext = new ConfigContext();
+		public static readonly SystemConfig SysConfig = new SystemConfig();
+		public static readonly MonikerConfig MonkConfig = new MonikerConfig();
+		public static readonly EnumerationsConfig EnumerationsConfig = new EnumerationsConfig();
+		private static readonly Dictionary<string, Assembly> s_RuleHandlers = new Dictionary<string, Assembly>(StringComparer.OrdinalIgnoreCase);
 
 		/// <summary>The server folder: bin/ holds the assemblies, the enhancement folder the agency's work.</summary>
 		public static string Path { get; set; } = Setting("Welririx.ServerPath");
@@ -28,7 +35,7 @@ namespace Welririx.Core
 		public static string ProviderName { get; set; } = Setting("Welririx.ProviderName");
 		public static string ConnectionString { get; set; } = Setting("Welririx.ConnectionString");
 
-		private static string Setting(string name)
+		internal static string Setting(string name)
 		{
 			return ConfigurationManager.AppSettings[name] ?? "";
 		}
@@ -87,9 +94,10 @@ namespace Welririx.Core
 			return component;
 		}
 
-		public static T NewComponent<T>() where T : Component, new()
+		/// <summary>Creates the component of a class or of its interface, for the current user.</summary>
+		public static T NewComponent<T>() where T : class
 		{
-			return new T { UserInfo = UserSecurityService.CurrentUser };
+			return (T)NewComponent(Moniker.GetMonikerName(typeof(T)), null, UserSecurityService.CurrentUser);
 		}
 
 		public static Result NewUserComponent(CDBProvider provider, out IAccessUser user)
@@ -101,6 +109,65 @@ namespace Welririx.Core
 		private static Type FindType(string fullName)
 		{
 			return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(fullName, false, true)).FirstOrDefault(t => t != null);
+		}
+		#endregion
+
+		#region Agency formulas
+		/// <summary>
+		/// Runs the active formulas of an event in ExecOrder: each is the method MethodName of the class
+		/// DefaultNamespace.BusinessObjectName (with "formulas" appended for an agency's signature) in the
+		/// assembly DllName that the rebuild wrote to the enhancement folder's bin. returnValue is what
+		/// the last formula returned.
+		/// </summary>
+		public static Result InvokeSpecificEvent(int eventKey, IAccessUser user, ref object returnValue, object[] args)
+		{
+			try
+			{
+				IWelririxEvent welririxEvent = (IWelririxEvent)NewComponent("Welririx.Core.WelririxEvent", null, user);
+				welririxEvent.EventKey = eventKey;
+				Result result = welririxEvent.LoadByKey();
+				if (result.HasFailed || result.IsNoDataFound)
+					return result + new Result(21, ResultSeverity.Error, "No event has the key " + eventKey);
+
+				string className = welririxEvent.DefaultNamespace + "." + welririxEvent.BusinessObjectName;
+				if (welririxEvent.MethodSignature.ToLower().StartsWith(AgencyName.ToLower() + ".")) className += "formulas";
+				foreach (IEventHandler handler in welririxEvent.AssociatedEvents)
+				{
+					if (!handler.Active) continue;
+					Type type = LoadRuleHandlerAssembly(handler.DllName).GetType(className, true);
+					MethodInfo method = type.GetMethod(handler.MethodName);
+					if (method == null) return new Result(21, ResultSeverity.Error, className + " has no formula " + handler.MethodName);
+					returnValue = method.Invoke(method.IsStatic ? null : Activator.CreateInstance(type), args);
+				}
+				return Result.Success;
+			}
+			catch (Exception e)
+			{
+				Exception inner = e is TargetInvocationException ? e.InnerException : e;
+				return new Result(21, ResultSeverity.Error, inner.Message, inner);
+			}
+		}
+
+		/// <summary>The formula assembly of that name, read once from the enhancement folder's bin.</summary>
+		private static Assembly LoadRuleHandlerAssembly(string dllName)
+		{
+			lock (s_RuleHandlers)
+			{
+				Assembly assembly;
+				if (!s_RuleHandlers.TryGetValue(dllName, out assembly))
+					s_RuleHandlers[dllName] = assembly = Assembly.Load(File.ReadAllBytes(System.IO.Path.Combine(Path, GetEnhancementDirectory(), "bin", dllName)));
+				return assembly;
+			}
+		}
+
+		/// <summary>Forgets the formula assemblies read, so that the next run reads the rebuilt ones.</summary>
+		public static Result ClearAgencyRuleHandlerCache()
+		{
+			lock (s_RuleHandlers)
+			{
+				s_RuleHandlers.Clear();
+			}
+			return Result.Success;
 		}
 		#endregion
 

@@ -24,6 +24,7 @@ namespace Welririx.Core.Business
 		private bool m_IsLoaded;
 		private bool m_AutoLoadTried;
 		private bool m_Busy;
+		private readonly Dictionary<string, IComponent> m_Kids = new Dictionary<string, IComponent>();
 
 		protected Component()
 		{
@@ -56,6 +57,9 @@ namespace Welririx.Core.Business
 		public IAccessUser UserInfo { get; set; }
 
 		protected ComponentProcessStatus ComponentStatus { get; private set; }
+
+		/// <summary>Flags that batch work sets to change how saving behaves.</summary>
+		public ComponentBatchFlags BatchFlags { get; set; }
 
 		public abstract string SystemLicense { get; }
 
@@ -155,6 +159,75 @@ namespace Welririx.Core.Business
 		public string LoadLocalString(string name, params string[] args)
 		{
 			return LocalStrings.Get(name, args);
+		}
+		#endregion
+
+		#region Properties by bind path
+		/// <summary>The value of a property, or of a property of a component property: "Prop" or "Component.Prop".</summary>
+		public object GetProperty(string bind)
+		{
+			object owner = this;
+			foreach (string name in bind.Split('.'))
+			{
+				if (owner == null) return null;
+				owner = PropertyOf(owner, name).GetValue(owner, null);
+			}
+			return owner;
+		}
+
+		/// <summary>Sets a property, or a property of a component property, by its bind path.</summary>
+		public Result SetProperty(string bind, object value)
+		{
+			try
+			{
+				int dot = bind.LastIndexOf('.');
+				object owner = dot < 0 ? this : GetProperty(bind.Substring(0, dot));
+				if (owner == null) return new Result(28013, ResultSeverity.Error, bind + " has no owner to set it on.");
+				System.Reflection.PropertyInfo property = PropertyOf(owner, bind.Substring(dot + 1));
+				if (value != null && !property.PropertyType.IsInstanceOfType(value))
+					value = property.PropertyType.IsEnum ? Enum.ToObject(property.PropertyType, value) : Convert.ChangeType(value, property.PropertyType);
+				property.SetValue(owner, value, null);
+				return Result.Success;
+			}
+			catch (Exception e)
+			{
+				return new Result(28013, ResultSeverity.Error, "Cannot set " + bind + ": " + (e.InnerException ?? e).Message, e);
+			}
+		}
+
+		private static System.Reflection.PropertyInfo PropertyOf(object owner, string name)
+		{
+			System.Reflection.PropertyInfo property = owner.GetType().GetProperty(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+			if (property == null) throw new ArgumentException(owner.GetType().Name + " has no property " + name);
+			return property;
+		}
+		#endregion
+
+		#region Children
+		/// <summary>The child component of that name: Code 31 when held already, Code 30 when created now.</summary>
+		protected Result GetChild(string moniker, string name, out IComponent child)
+		{
+			if (m_Kids.TryGetValue(name, out child))
+				return new Result(31, ResultSeverity.Information, name + " is held.");
+			child = ServerApplication.NewComponent(moniker, this, UserInfo);
+			m_Kids[name] = child;
+			return new Result(30, ResultSeverity.Information, name + " is new.");
+		}
+
+		/// <summary>The component that a reference of this one names, as GetChild gives it.</summary>
+		protected Result GetChild(string moniker, string name, ref IComponent child, bool isReference)
+		{
+			return GetChild(moniker, name, out child);
+		}
+
+		protected void SetChild(string moniker, string name, IComponent child)
+		{
+			m_Kids[name] = child;
+		}
+
+		protected void RemoveChild(string moniker, string name)
+		{
+			m_Kids.Remove(name);
 		}
 		#endregion
 
@@ -265,6 +338,7 @@ namespace Welririx.Core.Business
 					}
 				}
 				Result result = CheckAllRequired();
+				if (result.IsSuccess) result += CheckChildrenInDatabase();
 				if (result.HasFailed) return result;
 
 				List<SchemaColumn> columns = table.AllColumns.Where(c => !IsNull(c.Name)).ToList();
@@ -287,6 +361,7 @@ namespace Welririx.Core.Business
 			return Run(ComponentProcessStatus.Update, () =>
 			{
 				Result result = CheckAllRequired();
+				if (result.IsSuccess) result += CheckChildrenInDatabase();
 				if (result.HasFailed) return result;
 				SchemaTable table = Schema;
 				List<SchemaColumn> dirty = table.AllColumns.Where(c => IsDirty(c.Name)).ToList();
@@ -321,6 +396,15 @@ namespace Welririx.Core.Business
 			});
 		}
 
+		/// <summary>
+		/// Deletes the row. The database's foreign keys stay in force (PostgreSQL cannot switch
+		/// them off for one statement), so a row that others still refer to is refused.
+		/// </summary>
+		protected Result DisableFKConstraintsAndDelete()
+		{
+			return DeleteInternal();
+		}
+
 		private Result LoadWhere(List<DBRef> columns)
 		{
 			m_AutoLoadTried = true;
@@ -342,6 +426,7 @@ namespace Welririx.Core.Business
 			try
 			{
 				Result result = Result.Success;
+				m_Kids.Clear();
 				foreach (SchemaColumn column in Schema.AllColumns)
 					if (row.Table.Columns.Contains(column.Name))
 						result += SetDataValue(column.Name, column.FromDatabase(row[column.Name]));

@@ -5,6 +5,7 @@ namespace Welririx.Core.Business
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Data;
+	using System.Linq;
 	using System.Runtime.Serialization;
 	using System.Xml;
 	using System.Xml.Schema;
@@ -19,6 +20,7 @@ namespace Welririx.Core.Business
 	public abstract class ComponentCollection : Component, IComponentCollection, IPager, IListSource, IDisposable, IXmlSerializable
 	{
 		private readonly List<IComponent> m_Children = new List<IComponent>();
+		private DBOperativeCollection m_OrderBy;
 
 		protected ComponentCollection()
 		{
@@ -36,12 +38,32 @@ namespace Welririx.Core.Business
 
 		public IComponent this[int index]
 		{
-			get { return m_Children[index]; }
+			get { return Children[index]; }
 		}
 
 		public int Count
 		{
-			get { return m_Children.Count; }
+			get { return Children.Count; }
+		}
+
+		/// <summary>
+		/// The children, loaded first when the collection is not loaded and the columns that
+		/// link it to its parent are set.
+		/// </summary>
+		private List<IComponent> Children
+		{
+			get
+			{
+				if (!IsLoaded && ParentLinkages.Count > 0 && ParentLinkages.All(l => !IsNull(l.ChildColumn)))
+					Load();
+				return m_Children;
+			}
+		}
+
+		/// <summary>Orders the loads by these expressions; by the key when none are set.</summary>
+		public void SetOrderBy(DBOperativeCollection orderBy)
+		{
+			m_OrderBy = orderBy;
 		}
 
 		public override Result Load()
@@ -52,31 +74,79 @@ namespace Welririx.Core.Business
 		/// <summary>Loads the rows matching the criteria and the parent linkages as new children.</summary>
 		public virtual Result Load(DBOperativeCollection operatives)
 		{
+			IsLoaded = true;
 			return Run(ComponentProcessStatus.None, () =>
 			{
-				SchemaTable table = Schema;
-				DBParameterCollection parameters = new DBParameterCollection();
+				DBQuery query = new DBQuery(Schema);
 				List<string> where = new List<string>();
-				if (operatives != null && operatives.Count > 0) where.Add(operatives.ToSql(table, parameters));
+				if (operatives != null && operatives.Count > 0) where.Add(operatives.ToSql(query));
 				foreach (DBParentLinkage link in ParentLinkages)
 					if (!IsNull(link.ChildColumn))
-						where.Add(IDOperativeByCommonID.Compare(link.ChildColumn, ComparisonOperator.Equal, GetDataValue(link.ChildColumn), parameters));
+						where.Add(query.Compare(query.Table.QualifiedName + "." + link.ChildColumn, ComparisonOperator.Equal, GetDataValue(link.ChildColumn)));
+				string orderBy = m_OrderBy == null || m_OrderBy.Count == 0
+					? string.Join(", ", query.Table.PrimaryKeyColl.Select(k => query.Table.QualifiedName + "." + k))
+					: string.Join(", ", m_OrderBy.Select(o => o.ToExpression(query)));
 
-				string sql = "select * from " + table.QualifiedName
+				string sql = "select " + query.Table.QualifiedName + ".* from " + query.From
 					+ (where.Count > 0 ? " where " + string.Join(" and ", where) : "")
-					+ " order by " + string.Join(", ", table.PrimaryKeyColl)
+					+ " order by " + orderBy
 					+ (MaxRecords > 0 ? " limit " + MaxRecords : "");
 				m_Children.Clear();
 				Result result = Result.Success;
-				foreach (DataRow row in GetProvider().Fill(sql, parameters).Tables[0].Rows)
+				foreach (DataRow row in GetProvider().Fill(sql, query.Parameters).Tables[0].Rows)
 				{
 					Component child = (Component)ServerApplication.NewComponent(ChildMoniker, this, UserInfo);
 					result += child.Fill(row);
 					m_Children.Add(child);
 				}
-				IsLoaded = true;
 				return m_Children.Count == 0 ? result + Result.NoDataFound : result;
 			});
+		}
+
+		/// <summary>A new child, linked to this collection's parent and held by it.</summary>
+		public IComponent NewChild()
+		{
+			IComponent child = ServerApplication.NewComponent(ChildMoniker, this, UserInfo);
+			foreach (DBParentLinkage link in ParentLinkages)
+				if (!IsNull(link.ChildColumn))
+					child.SetDataValue(link.ChildColumn, GetDataValue(link.ChildColumn));
+			Children.Add(child);
+			return child;
+		}
+
+		public void Add(IComponent child)
+		{
+			Children.Add(child);
+		}
+
+		public bool Remove(IComponent child)
+		{
+			return Children.Remove(child);
+		}
+
+		/// <summary>Forgets the children held; the database keeps their rows.</summary>
+		public void Clear()
+		{
+			m_Children.Clear();
+		}
+
+		public void RemoveAll()
+		{
+			Clear();
+		}
+
+		/// <summary>The child whose key is key, or null.</summary>
+		public Result FindByKey(object key, ref IComponent child)
+		{
+			child = Children.OfType<Component>().FirstOrDefault(c => c.KeyColumns.Count > 0 && Equals(c.GetDataValue(c.KeyColumns[0].Column), key));
+			return child == null ? Result.NoDataFound : Result.Success;
+		}
+
+		/// <summary>Counts every child as saved.</summary>
+		public void SetClean()
+		{
+			foreach (IComponent child in Children)
+				child.UnderlyingDataStore.ClearDirty();
 		}
 
 		/// <summary>Adds each child to the database.</summary>
@@ -97,23 +167,58 @@ namespace Welririx.Core.Business
 			return ForEachChild(c => c.Delete());
 		}
 
+		/// <summary>
+		/// Saves every child in one transaction of the given component: adds the new ones,
+		/// updates the changed ones; all or none.
+		/// </summary>
+		public Result UpdateAll(Component transactionOwner)
+		{
+			string savePoint = "UA_" + System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
+			Result result = transactionOwner.BeginTransaction(savePoint);
+			if (result.HasFailed) return result;
+			result += ForEachChild(c => !c.IsLoaded ? c.Add() : ((IStateManager)c).IsDirty() ? c.Update() : Result.Success);
+			return result + (result.IsSuccess ? transactionOwner.CommitTransaction(savePoint) : transactionOwner.RollBackTransaction(savePoint));
+		}
+
 		private Result ForEachChild(Func<IComponent, Result> action)
 		{
 			Result result = Result.Success;
-			foreach (IComponent child in m_Children.ToArray())
+			foreach (IComponent child in Children.ToArray())
 				result += action(child);
 			return result;
 		}
 
+		#region Transactions of the whole collection
+		private string TransactionName
+		{
+			get { return "C_" + System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
+		}
+
+		public Result BeginTransaction()
+		{
+			return BeginTransaction(TransactionName);
+		}
+
+		public Result CommitTransaction()
+		{
+			return CommitTransaction(TransactionName);
+		}
+
+		public Result RollBackTransaction()
+		{
+			return RollBackTransaction(TransactionName);
+		}
+		#endregion
+
 		#region ICollection, IListSource, IDisposable
 		public IEnumerator GetEnumerator()
 		{
-			return m_Children.GetEnumerator();
+			return Children.ToArray().GetEnumerator();
 		}
 
 		public void CopyTo(Array array, int index)
 		{
-			((ICollection)m_Children).CopyTo(array, index);
+			((ICollection)Children).CopyTo(array, index);
 		}
 
 		public object SyncRoot
@@ -133,7 +238,7 @@ namespace Welririx.Core.Business
 
 		public IList GetList()
 		{
-			return m_Children;
+			return Children;
 		}
 
 		public void Dispose()

@@ -19,3 +19,16 @@ namespace Welririx.Core.Business
 		Delete
 	}
 }
+
+namespace Welririx.Core.Business
+{
+	using System;
+
+	/// <summary>What batch work asks of a component while it saves.</summary>
+	[Flags]
+	public enum ComponentBatchFlags
+	{
+		None = 0,
+		SkipPostActionEvents = 1
+	}
+}

@@ -20,25 +20,37 @@ namespace Welririx.Core.Data
 		Like
 	}
 
-	/// <summary>One criterion of a load.</summary>
+	/// <summary>The SQL functions an operative can apply to a column.</summary>
+	public enum FunctionType
+	{
+		IsNULL
+	}
+
+	/// <summary>One criterion of a load, or one expression of its select list or order.</summary>
 	[Serializable]
 	public abstract class DBOperative
 	{
-		/// <summary>The SQL condition, adding its values to parameters.</summary>
-		public abstract string ToSql(SchemaTable table, DBParameterCollection parameters);
+		/// <summary>The SQL condition, adding its values to the query's parameters.</summary>
+		public abstract string ToSql(DBQuery query);
+
+		/// <summary>The SQL expression, for a select list or an order by.</summary>
+		public abstract string ToExpression(DBQuery query);
 	}
 
 	/// <summary>The criteria of a load, all of which must hold.</summary>
 	[Serializable]
 	public class DBOperativeCollection : List<DBOperative>
 	{
-		public string ToSql(SchemaTable table, DBParameterCollection parameters)
+		public string ToSql(DBQuery query)
 		{
-			return string.Join(" and ", this.Select(o => o.ToSql(table, parameters)));
+			return string.Join(" and ", this.Select(o => o.ToSql(query)));
 		}
 	}
 
-	/// <summary>Compares a column named by "TableCommonID.ColumnCommonID" of a product family with a value.</summary>
+	/// <summary>
+	/// A column named by its product family and common ID path, "Table.Column" or through
+	/// foreign keys "Table.Reference.Column", compared with a value.
+	/// </summary>
 	[Serializable]
 	public class IDOperativeByCommonID : DBOperative
 	{
@@ -46,6 +58,11 @@ namespace Welririx.Core.Data
 		public string CommonID { get; private set; }
 		public ComparisonOperator Operator { get; private set; }
 		public object Value { get; private set; }
+
+		public IDOperativeByCommonID(string productFamily, string commonID)
+			: this(productFamily, commonID, ComparisonOperator.Equal, null)
+		{
+		}
 
 		public IDOperativeByCommonID(string productFamily, string commonID, object value)
 			: this(productFamily, commonID, ComparisonOperator.Equal, value)
@@ -60,47 +77,40 @@ namespace Welririx.Core.Data
 			Value = value;
 		}
 
-		public override string ToSql(SchemaTable table, DBParameterCollection parameters)
+		public override string ToSql(DBQuery query)
 		{
-			return Compare(ResolveColumn(table).Name, Operator, Value, parameters);
+			return query.Compare(ToExpression(query), Operator, Value);
 		}
 
-		/// <summary>The column named by CommonID, in the loading table or another of the family.</summary>
-		public SchemaColumn ResolveColumn(SchemaTable table)
+		public override string ToExpression(DBQuery query)
 		{
-			int dot = CommonID.LastIndexOf('.');
-			string tableID = CommonID.Substring(0, dot);
-			string columnID = CommonID.Substring(dot + 1);
-			SchemaTable owner = table != null && string.Equals(table.CommonID, tableID, StringComparison.OrdinalIgnoreCase)
-				? table : SchemaLoader.FindByCommonID(ProductFamily, tableID);
-			SchemaColumn column = owner == null ? null : owner.GetColumnByCommonID(columnID);
-			if (column == null) throw new ArgumentException("No column " + CommonID + " in product family " + ProductFamily);
-			return column;
+			return query.Column(ProductFamily, CommonID);
+		}
+	}
+
+	/// <summary>A function of another operative's column: IsNULL gives the value where the column is null.</summary>
+	[Serializable]
+	public class IDOpFunction : DBOperative
+	{
+		public FunctionType Function { get; private set; }
+		public DBOperative Operand { get; private set; }
+		public object Argument { get; private set; }
+
+		public IDOpFunction(FunctionType function, DBOperative operand, object argument)
+		{
+			Function = function;
+			Operand = operand;
+			Argument = argument;
 		}
 
-		internal static string Compare(string column, ComparisonOperator op, object value, DBParameterCollection parameters)
+		public override string ToSql(DBQuery query)
 		{
-			string p = "@p" + parameters.Count;
-			switch (op)
-			{
-				case ComparisonOperator.IsNull: return column + " is null";
-				case ComparisonOperator.IsNotNull: return column + " is not null";
-				case ComparisonOperator.Contains: value = "%" + value + "%"; break;
-				case ComparisonOperator.StartsWith: value = value + "%"; break;
-			}
-			parameters.Add(p.Substring(1), value);
-			switch (op)
-			{
-				case ComparisonOperator.NotEqual: return column + " <> " + p;
-				case ComparisonOperator.GreaterThan: return column + " > " + p;
-				case ComparisonOperator.GreaterThanOrEqual: return column + " >= " + p;
-				case ComparisonOperator.LessThan: return column + " < " + p;
-				case ComparisonOperator.LessThanOrEqual: return column + " <= " + p;
-				case ComparisonOperator.Contains:
-				case ComparisonOperator.StartsWith:
-				case ComparisonOperator.Like: return column + " like " + p;
-				default: return column + " = " + p;
-			}
+			return ToExpression(query) + " is not null";
+		}
+
+		public override string ToExpression(DBQuery query)
+		{
+			return "coalesce(" + Operand.ToExpression(query) + ", " + query.Parameter(Argument) + ")";
 		}
 	}
 }

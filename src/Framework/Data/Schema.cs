@@ -13,7 +13,10 @@ namespace Welririx.Core.Data
 		Base = 2,
 		SystemData = 4,
 		StandardImportExport = 8,
-		Dynamic = 16
+		Dynamic = 16,
+		Table = 32,
+		Genesis = 64,
+		HomogeneousCached = 128
 	}
 
 	/// <summary>A table's description: its name, owner, common ID and columns.</summary>
@@ -47,6 +50,12 @@ namespace Welririx.Core.Data
 			return (SchemaColumn)Columns[name];
 		}
 
+		/// <summary>True when a name is this table's common ID or name, ignoring case.</summary>
+		public bool Matches(string name)
+		{
+			return string.Equals(CommonID, name, StringComparison.OrdinalIgnoreCase) || string.Equals(Name, name, StringComparison.OrdinalIgnoreCase);
+		}
+
 		/// <summary>The column whose common ID is given, ignoring case; null when none.</summary>
 		public SchemaColumn GetColumnByCommonID(string commonID)
 		{
@@ -71,6 +80,9 @@ namespace Welririx.Core.Data
 		public bool HasCheckConstraint;
 		public string Key;
 		public string RefTable;
+		public string FKey;
+		public string FKeyAsCommonID;
+		public string FKeyColName;
 
 		/// <summary>Converts a database value to the type the component's field holds.</summary>
 		public object FromDatabase(object value)

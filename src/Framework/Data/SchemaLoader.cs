@@ -8,6 +8,28 @@ namespace Welririx.Core.Data
 	/// <summary>Finds a component's schema table by product family and common ID among the loaded components.</summary>
 	public class SchemaLoader
 	{
+		private readonly CDBProvider m_Provider;
+
+		public SchemaLoader(CDBProvider provider)
+		{
+			m_Provider = provider;
+		}
+
+		/// <summary>
+		/// The schema for a common ID path of a product family: its first part names the table;
+		/// the foreign keys after it are joined by the queries whose columns go through them.
+		/// </summary>
+		public Result GenerateSchemaByCommonID(string productFamily, string path, out CDBSchema schema)
+		{
+			schema = null;
+			string[] parts = path.Split('.');
+			SchemaTable table = FindByCommonID(productFamily, parts[0]);
+			if (table == null)
+				return new Result(2060, ResultSeverity.Error, "No table " + parts[0] + " in product family " + productFamily);
+			schema = new CDBSchema(table);
+			return Result.Success;
+		}
+
 		private static readonly Dictionary<string, SchemaTable> s_Tables = new Dictionary<string, SchemaTable>(StringComparer.OrdinalIgnoreCase);
 
 		public static SchemaTable FindByCommonID(string productFamily, string commonID)
@@ -45,6 +67,25 @@ namespace Welririx.Core.Data
 					if (args[0] != null) yield return (SchemaTable)args[0];
 				}
 			}
+		}
+	}
+}
+
+namespace Welririx.Core.Data
+{
+	/// <summary>The table that queries of a data source start from.</summary>
+	public class CDBSchema
+	{
+		public SchemaTable Table { get; private set; }
+
+		public CDBSchema(SchemaTable table)
+		{
+			Table = table;
+		}
+
+		public DBQuery NewQuery()
+		{
+			return new DBQuery(Table);
 		}
 	}
 }

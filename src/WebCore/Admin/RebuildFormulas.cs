@@ -1417,7 +1417,7 @@ namespace Welririx.Core
 
 			string sTopCode;
 			string sBottomCode;
-			EventCode.GenerateTopAndBottomCode(Welririx.Core.Business.Languages.VB, sProdFamily, busObjName, eventName, out sTopCode, out sBottomCode);
+			EventCode.GenerateTopAndBottomCode(Welririx.Core.Languages.VB, sProdFamily, busObjName, eventName, out sTopCode, out sBottomCode);
 
 			method.Statements.Add(new CodeCommentStatement("Function Name to Formula Name is: " + handler.MethodName + "|" + handler.HandlerDisplayName));
 			method.Statements.Add(new CodeSnippetStatement(sTopCode));

@@ -9,6 +9,8 @@ using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
+using Component = Welririx.Core.Business.Component;
+using ComponentCollection = Welririx.Core.Business.ComponentCollection;
 
 namespace Welririx.Core
 {

@@ -57,7 +57,7 @@ namespace Welririx.Core
 				}
 				else
 				{
-					oResult = RollBackTransaction( "AddEvent" );
+					oResult += RollBackTransaction( "AddEvent" );
 				}
 			}
 			return oResult;
