@@ -327,3 +327,8 @@ INSERT INTO METADATA.DBCOLUMNCONSTRAINTLINK (LINKKEY, CONSTRAINTKEY, COLUMNKEY, 
     (8, 8, 803, NULL),
     (9, 9, 909, NULL),
     (10, 10, 709, 609);
+
+-- sp_databases: the server's databases, as SQL Server's procedure of that name lists them
+-- (DataServices.ExecSQL runs a bare routine name as a call).
+CREATE OR REPLACE FUNCTION sp_databases() RETURNS TABLE (DATABASE_NAME name)
+    LANGUAGE sql AS 'SELECT datname FROM pg_database WHERE NOT datistemplate ORDER BY datname';

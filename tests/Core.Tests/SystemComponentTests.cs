@@ -12,7 +12,7 @@ namespace Welririx.Core.Tests
 	{
 		private static T New<T>(string moniker) where T : class
 		{
-			return (T)ServerApplication.NewComponent(moniker, UserSecurityService.CurrentUser);
+			return TestComponents.New<T>(moniker);
 		}
 
 		[Fact]

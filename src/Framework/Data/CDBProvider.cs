@@ -6,14 +6,20 @@ namespace Welririx.Core.Data
 	using Npgsql;
 
 	/// <summary>
-	/// A named database connection. All components of one provider share its connection, and
+	/// A named database. The components of one provider share a connection on each thread, and
 	/// its transactions nest: the outermost begins and commits, inner ones are savepoints.
 	/// </summary>
 	public class CDBProvider
 	{
-		private readonly Stack<string> m_SavePoints = new Stack<string>();
-		private NpgsqlConnection m_Connection;
-		private NpgsqlTransaction m_Transaction;
+		/// <summary>One thread's connection, its open transaction and the savepoints in it.</summary>
+		private class Session
+		{
+			public readonly Stack<string> SavePoints = new Stack<string>();
+			public NpgsqlConnection Connection;
+			public NpgsqlTransaction Transaction;
+		}
+
+		private readonly System.Threading.ThreadLocal<Session> m_Sessions = new System.Threading.ThreadLocal<Session>(() => new Session());
 
 		public string Name { get; private set; }
 		public string ConnectionString { get; private set; }
@@ -28,18 +34,19 @@ namespace Welririx.Core.Data
 		{
 			get
 			{
-				if (m_Connection == null)
+				Session session = m_Sessions.Value;
+				if (session.Connection == null)
 				{
-					m_Connection = new NpgsqlConnection(ConnectionString);
-					m_Connection.Open();
+					session.Connection = new NpgsqlConnection(ConnectionString);
+					session.Connection.Open();
 				}
-				return m_Connection;
+				return session.Connection;
 			}
 		}
 
 		public NpgsqlCommand CreateCommand(string sql, DBParameterCollection parameters)
 		{
-			NpgsqlCommand command = new NpgsqlCommand(sql, Connection, m_Transaction);
+			NpgsqlCommand command = new NpgsqlCommand(sql, Connection, m_Sessions.Value.Transaction);
 			if (parameters != null)
 				foreach (KeyValuePair<string, object> p in parameters)
 					command.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
@@ -67,13 +74,14 @@ namespace Welririx.Core.Data
 
 		public Result BeginTransaction(string savePoint)
 		{
+			Session session = m_Sessions.Value;
 			try
 			{
-				if (m_Transaction == null)
-					m_Transaction = Connection.BeginTransaction();
+				if (session.Transaction == null)
+					session.Transaction = Connection.BeginTransaction();
 				else
-					m_Transaction.Save(savePoint);
-				m_SavePoints.Push(savePoint);
+					session.Transaction.Save(savePoint);
+				session.SavePoints.Push(savePoint);
 				return Result.Success;
 			}
 			catch (Exception e)
@@ -94,23 +102,24 @@ namespace Welririx.Core.Data
 
 		private Result EndTransaction(string savePoint, bool commit)
 		{
-			if (m_Transaction == null || !m_SavePoints.Contains(savePoint))
+			Session session = m_Sessions.Value;
+			if (session.Transaction == null || !session.SavePoints.Contains(savePoint))
 				return new Result(2041, ResultSeverity.Error, "No open transaction named " + savePoint);
 			try
 			{
-				while (m_SavePoints.Peek() != savePoint)
-					m_SavePoints.Pop();
-				m_SavePoints.Pop();
-				if (m_SavePoints.Count == 0)
+				while (session.SavePoints.Peek() != savePoint)
+					session.SavePoints.Pop();
+				session.SavePoints.Pop();
+				if (session.SavePoints.Count == 0)
 				{
-					if (commit) m_Transaction.Commit(); else m_Transaction.Rollback();
-					m_Transaction.Dispose();
-					m_Transaction = null;
+					if (commit) session.Transaction.Commit(); else session.Transaction.Rollback();
+					session.Transaction.Dispose();
+					session.Transaction = null;
 				}
 				else if (commit)
-					m_Transaction.Release(savePoint);
+					session.Transaction.Release(savePoint);
 				else
-					m_Transaction.Rollback(savePoint);
+					session.Transaction.Rollback(savePoint);
 				return Result.Success;
 			}
 			catch (Exception e)
