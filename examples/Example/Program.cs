@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using Welririx.Core;
 using Welririx.Core.AccessControl;
+using Welririx.Core.Security;
 
 namespace Welririx.Core.Example
 {

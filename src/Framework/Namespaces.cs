@@ -16,7 +16,6 @@ namespace Welririx.Core.Serialization { internal static class NamespaceMarker { 
 namespace Welririx.Core.Message { internal static class NamespaceMarker { } }
 namespace Welririx.Core.Finalizer { internal static class NamespaceMarker { } }
 namespace Welririx.Core.Exceptions { internal static class NamespaceMarker { } }
-namespace Welririx.Core.Security { internal static class NamespaceMarker { } }
 namespace Welririx.Core.DataProviders { internal static class NamespaceMarker { } }
 namespace Welririx.Core.Business.Query { internal static class NamespaceMarker { } }
 namespace Welririx.Core.Data.Paging { internal static class NamespaceMarker { } }

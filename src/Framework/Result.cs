@@ -4,7 +4,10 @@ namespace Welririx.Core
 	using System.Collections.Generic;
 	using System.Linq;
 
-	/// <summary>How bad a result item is. Everything above Warning is a failure.</summary>
+	/// <summary>
+	/// How bad a result item is. Only Success items make a success; everything above Warning is a
+	/// failure; Information and Warning items are neither.
+	/// </summary>
 	[Serializable]
 	public enum ResultSeverity
 	{
@@ -38,8 +41,8 @@ namespace Welririx.Core
 	}
 
 	/// <summary>
-	/// The outcome of an operation: a list of coded items. An empty result is a success;
-	/// the shared Success and NoDataFound are never changed, Add and + return a new Result.
+	/// The outcome of an operation: a list of coded items. An empty result is a success, and so is
+	/// NoDataFound; the shared Success and NoDataFound are never changed, Add and + return a new Result.
 	/// </summary>
 	[Serializable]
 	public class Result
@@ -47,7 +50,7 @@ namespace Welririx.Core
 		public const long NoDataFoundCode = 1;
 
 		public static readonly Result Success = new Result();
-		public static readonly Result NoDataFound = new Result(NoDataFoundCode, ResultSeverity.Information, "No data found.");
+		public static readonly Result NoDataFound = new Result(NoDataFoundCode, ResultSeverity.Success, "No data found.");
 
 		private readonly List<ResultItem> m_Items = new List<ResultItem>();
 
@@ -89,17 +92,17 @@ namespace Welririx.Core
 
 		public bool IsSuccess
 		{
-			get { return m_Items.All(i => i.Severity <= ResultSeverity.Warning); }
+			get { return m_Items.All(i => i.Severity == ResultSeverity.Success); }
 		}
 
 		public bool HasFailed
 		{
-			get { return !IsSuccess; }
+			get { return m_Items.Any(i => i.Severity > ResultSeverity.Warning); }
 		}
 
 		public bool IsNoDataFound
 		{
-			get { return m_Items.Any(i => i.Code == NoDataFoundCode && i.Severity <= ResultSeverity.Warning); }
+			get { return m_Items.Any(i => i.Code == NoDataFoundCode && i.Severity == ResultSeverity.Success); }
 		}
 
 		public string Description

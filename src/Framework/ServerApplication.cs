@@ -11,6 +11,7 @@ namespace Welririx.Core
 	using Welririx.Core.Business;
 	using Welririx.Core.Data;
 	using Welririx.Core.Logging;
+	using Welririx.Core.Security;
 
 	/// <summary>
 	/// The server's entry point: its settings (appSettings Welririx.ConnectionString, Welririx.ProviderName,
@@ -104,6 +105,36 @@ namespace Welririx.Core
 		{
 			user = new AccessUser { UsersDefaultProvider = provider };
 			return Result.Success;
+		}
+
+		/// <summary>
+		/// The agency's personalization of a component for a parent: the EXTCLASS of AgencyPersonalization.config
+		/// whose childmonk is the moniker and whose parmonk is the parent's. Its class, NAMESPACE.EXTCLASS from its
+		/// assembly in the enhancement folder, is created for the parent's user, and its clinkprop takes the
+		/// parent's plinkprop. NoDataFound when the agency personalized none.
+		/// </summary>
+		public static Result LoadPersonalizedComponent(string monikerName, IComponent parent, ref IEnhancedComponent component)
+		{
+			try
+			{
+				AgencyPersonalizationConfig config = AgencyPersonalizationConfig.AgencyConfigDeserialize(AgencyUtils.AgencyConfig.ConfigPath);
+				foreach (AgencyPersonalizationConfig.NAMESPACE ns in config.Namespaces.AllNamespaces)
+					foreach (AgencyPersonalizationConfig.EXTCLASS ext in ns.AllExtClasses)
+					{
+						if (ext.childmonk != monikerName || ext.parmonk != parent.MonikerName) continue;
+						string assembly = System.IO.Path.Combine(Path, GetEnhancementDirectory(), ext.rootpath ?? "", "bin", ext.dll);
+						Component enhanced = (Component)Activator.CreateInstance(Assembly.LoadFrom(assembly).GetType(ns.name + "." + ext.name, true));
+						enhanced.Parent = parent;
+						enhanced.UserInfo = parent.UserInfo;
+						component = (IEnhancedComponent)enhanced;
+						return string.IsNullOrEmpty(ext.clinkprop) ? Result.Success : enhanced.SetProperty(ext.clinkprop, parent.GetProperty(ext.plinkprop));
+					}
+				return Result.NoDataFound;
+			}
+			catch (Exception e)
+			{
+				return new Result(23, ResultSeverity.Error, "Cannot load the personalization of " + monikerName + ": " + e.Message, e);
+			}
 		}
 
 		private static Type FindType(string fullName)

@@ -67,7 +67,6 @@ namespace Welririx.Core
 
 	public interface IEventHandlerCollection : IEventHandlerCollectionBase
 	{
-		void Add(IComponent child);
 		Result BeginTransaction();
 		Result CommitTransaction();
 		Result RollBackTransaction();

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Linq;
 using Welririx.Core;
 using Welririx.Core.AccessControl;
+using Welririx.Core.Security;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Xunit;

@@ -21,12 +21,15 @@ namespace Welririx.Core.Tests
 		}
 
 		[Fact]
-		public void NoDataFoundAndWarningsCountAsSuccess()
+		public void NoDataFoundIsASuccessAndWarningsAreNeitherSuccessNorFailure()
 		{
 			Assert.True(Result.NoDataFound.IsSuccess);
 			Assert.True(Result.NoDataFound.IsNoDataFound);
 			Assert.False(Result.Success.IsNoDataFound);
-			Assert.True(new Result(900002, ResultSeverity.Warning, "not found").IsSuccess);
+			Result warning = new Result(900002, ResultSeverity.Warning, "not found");
+			Assert.False(warning.IsSuccess);
+			Assert.False(warning.HasFailed);
+			Assert.True(new Result(-1, ResultSeverity.Fail, "no").HasFailed);
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using Welririx.Core.AccessControl;
+using Welririx.Core.Security;
 
 namespace Welririx.Core.Tests
 {

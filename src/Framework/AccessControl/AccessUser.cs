@@ -7,31 +7,8 @@ namespace Welririx.Core.AccessControl
 	/// <summary>The user a component works for, and the database provider it works on.</summary>
 	public interface IAccessUser : IComponent
 	{
-		int PrimaryKey { get; set; }
 		string UserName { get; set; }
 		CDBProvider UsersDefaultProvider { get; set; }
-	}
-
-	/// <summary>The signed-in user of this thread; by default the process's user on the default provider.</summary>
-	public static class UserSecurityService
-	{
-		[ThreadStatic] private static IAccessUser s_CurrentUser;
-
-		public static IAccessUser CurrentUser
-		{
-			get
-			{
-				if (s_CurrentUser == null)
-				{
-					IAccessUser user;
-					ServerApplication.NewUserComponent(ServerApplication.DefaultProvider, out user);
-					user.UserName = Environment.UserName;
-					s_CurrentUser = user;
-				}
-				return s_CurrentUser;
-			}
-			set { s_CurrentUser = value; }
-		}
 	}
 
 	/// <summary>A row of CORE.SYSUSER: a user, found by key or by name.</summary>
@@ -54,12 +31,6 @@ namespace Welririx.Core.AccessControl
 		public override CDBProvider GetProvider()
 		{
 			return UsersDefaultProvider ?? ServerApplication.DefaultProvider;
-		}
-
-		public int PrimaryKey
-		{
-			get { return (int)GetDataValue("USERKEY"); }
-			set { SetDataValue("USERKEY", value); }
 		}
 
 		public string UserName

@@ -96,6 +96,25 @@ namespace Welririx.Core.Business
 			return UnderlyingDataStore.IsNull(column);
 		}
 
+		/// <summary>The moniker of this component's class.</summary>
+		public string MonikerName
+		{
+			get { return Moniker.GetMonikerName(GetType()); }
+		}
+
+		/// <summary>The value of the (first) key column.</summary>
+		public object PrimaryKey
+		{
+			get { return GetDataValue(m_KeyColumns[0].Column); }
+			set { SetDataValue(m_KeyColumns[0].Column, value); }
+		}
+
+		/// <summary>True for the key of a table's null record, the row that stands for "none".</summary>
+		public static bool IsNullRecValue(object value)
+		{
+			return value is int && (int)value == 0;
+		}
+
 		public string ProviderName
 		{
 			get { return GetProvider().Name; }
@@ -208,10 +227,10 @@ namespace Welririx.Core.Business
 		protected Result GetChild(string moniker, string name, out IComponent child)
 		{
 			if (m_Kids.TryGetValue(name, out child))
-				return new Result(31, ResultSeverity.Information, name + " is held.");
+				return new Result(31, ResultSeverity.Success, name + " is held.");
 			child = ServerApplication.NewComponent(moniker, this, UserInfo);
 			m_Kids[name] = child;
-			return new Result(30, ResultSeverity.Information, name + " is new.");
+			return new Result(30, ResultSeverity.Success, name + " is new.");
 		}
 
 		/// <summary>The component that a reference of this one names, as GetChild gives it.</summary>
@@ -297,6 +316,20 @@ namespace Welririx.Core.Business
 		public virtual Result Load()
 		{
 			return m_KeyColumns.All(k => !IsNull(k.Column)) ? LoadByKey() : LoadByID();
+		}
+
+		/// <summary>Loads the first row that matches, in that order; the select list is the component's columns.</summary>
+		public virtual Result Load(DBOperativeCollection select, DBOperativeCollection where, DBOperativeCollection orderBy)
+		{
+			m_AutoLoadTried = true;
+			return Run(ComponentProcessStatus.None, () =>
+			{
+				DBQuery query = new DBQuery(Schema);
+				string condition = where != null && where.Count > 0 ? " where " + where.ToSql(query) : "";
+				string order = orderBy != null && orderBy.Count > 0 ? " order by " + string.Join(", ", orderBy.Select(o => o.ToExpression(query))) : "";
+				DataTable rows = GetProvider().Fill("select " + query.Table.QualifiedName + ".* from " + query.From + condition + order + " limit 1", query.Parameters).Tables[0];
+				return rows.Rows.Count == 0 ? Result.NoDataFound : Fill(rows.Rows[0]);
+			});
 		}
 
 		public Result LoadByKey()

@@ -74,6 +74,12 @@ namespace Welririx.Core.Business
 		/// <summary>Loads the rows matching the criteria and the parent linkages as new children.</summary>
 		public virtual Result Load(DBOperativeCollection operatives)
 		{
+			return Load(null, operatives, m_OrderBy);
+		}
+
+		/// <summary>Loads the rows that match, and the parent linkages, as new children in that order (by default, by key).</summary>
+		public override Result Load(DBOperativeCollection select, DBOperativeCollection operatives, DBOperativeCollection orderBy)
+		{
 			IsLoaded = true;
 			return Run(ComponentProcessStatus.None, () =>
 			{
@@ -83,13 +89,13 @@ namespace Welririx.Core.Business
 				foreach (DBParentLinkage link in ParentLinkages)
 					if (!IsNull(link.ChildColumn))
 						where.Add(query.Compare(query.Table.QualifiedName + "." + link.ChildColumn, ComparisonOperator.Equal, GetDataValue(link.ChildColumn)));
-				string orderBy = m_OrderBy == null || m_OrderBy.Count == 0
+				string order = orderBy == null || orderBy.Count == 0
 					? string.Join(", ", query.Table.PrimaryKeyColl.Select(k => query.Table.QualifiedName + "." + k))
-					: string.Join(", ", m_OrderBy.Select(o => o.ToExpression(query)));
+					: string.Join(", ", orderBy.Select(o => o.ToExpression(query)));
 
 				string sql = "select " + query.Table.QualifiedName + ".* from " + query.From
 					+ (where.Count > 0 ? " where " + string.Join(" and ", where) : "")
-					+ " order by " + orderBy
+					+ " order by " + order
 					+ (MaxRecords > 0 ? " limit " + MaxRecords : "");
 				m_Children.Clear();
 				Result result = Result.Success;
@@ -103,20 +109,20 @@ namespace Welririx.Core.Business
 			});
 		}
 
-		/// <summary>A new child, linked to this collection's parent and held by it.</summary>
+		/// <summary>A new child, linked to this collection's parent; Add holds it.</summary>
 		public IComponent NewChild()
 		{
 			IComponent child = ServerApplication.NewComponent(ChildMoniker, this, UserInfo);
 			foreach (DBParentLinkage link in ParentLinkages)
 				if (!IsNull(link.ChildColumn))
 					child.SetDataValue(link.ChildColumn, GetDataValue(link.ChildColumn));
-			Children.Add(child);
 			return child;
 		}
 
-		public void Add(IComponent child)
+		public Result Add(IComponent child)
 		{
 			Children.Add(child);
+			return Result.Success;
 		}
 
 		public bool Remove(IComponent child)

@@ -1,6 +1,7 @@
 namespace Welririx.Core.Business
 {
 	using System.Collections;
+	using System.Collections.Generic;
 	using Welririx.Core.AccessControl;
 	using Welririx.Core.Data;
 
@@ -8,6 +9,10 @@ namespace Welririx.Core.Business
 	public interface IComponent : IReadOnlyComponent
 	{
 		IAccessUser UserInfo { get; set; }
+		string MonikerName { get; }
+		List<DBRef> KeyColumns { get; }
+		List<DBRef> IDColumns { get; }
+		object PrimaryKey { get; set; }
 		string SystemLicense { get; }
 		bool IsLicensed { get; }
 		bool IsEffective { get; }
@@ -19,9 +24,12 @@ namespace Welririx.Core.Business
 		Result Load();
 		Result LoadByKey();
 		Result LoadByID();
+		Result Load(DBOperativeCollection select, DBOperativeCollection where, DBOperativeCollection orderBy);
 		Result CheckInDatabase();
 		object GetDataValue(string name);
 		Result SetDataValue(string name, object value);
+		object GetProperty(string bind);
+		Result SetProperty(string bind, object value);
 	}
 
 	/// <summary>What can be asked of a component without changing it.</summary>
@@ -36,6 +44,9 @@ namespace Welririx.Core.Business
 	{
 		IComponent this[int index] { get; }
 		Result Load(DBOperativeCollection operatives);
+		IComponent NewChild();
+		Result Add(IComponent child);
+		Result UpdateAll(Component transactionOwner);
 	}
 
 	/// <summary>The data store of a component: its fields with their dirty and null flags.</summary>
@@ -67,6 +78,11 @@ namespace Welririx.Core.Business
 
 	/// <summary>Marks a component that is not validated as a whole.</summary>
 	public interface INonValidateComponent
+	{
+	}
+
+	/// <summary>A component that an agency personalized: its class extends the product's in an agency's assembly.</summary>
+	public interface IEnhancedComponent : IComponent
 	{
 	}
 
