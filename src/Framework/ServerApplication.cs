@@ -148,7 +148,7 @@ namespace Welririx.Core
 		/// Runs the active formulas of an event in ExecOrder: each is the method MethodName of the class
 		/// DefaultNamespace.BusinessObjectName (with "formulas" appended for an agency's signature) in the
 		/// assembly DllName that the rebuild wrote to the enhancement folder's bin. returnValue is what
-		/// the last formula returned.
+		/// the formulas returned: their Results added up, else the last one's value.
 		/// </summary>
 		public static Result InvokeSpecificEvent(int eventKey, IAccessUser user, ref object returnValue, object[] args)
 		{
@@ -168,7 +168,8 @@ namespace Welririx.Core
 					Type type = LoadRuleHandlerAssembly(handler.DllName).GetType(className, true);
 					MethodInfo method = type.GetMethod(handler.MethodName);
 					if (method == null) return new Result(21, ResultSeverity.Error, className + " has no formula " + handler.MethodName);
-					returnValue = method.Invoke(method.IsStatic ? null : Activator.CreateInstance(type), args);
+					object value = method.Invoke(method.IsStatic ? null : Activator.CreateInstance(type), args);
+					returnValue = returnValue is Result && value is Result ? (Result)returnValue + (Result)value : value;
 				}
 				return Result.Success;
 			}

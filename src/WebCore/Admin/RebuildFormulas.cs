@@ -315,7 +315,7 @@ namespace Welririx.Core
 			Result res = Result.Success;
 			appletErrors = null;
 			string sConfigPath = ServerApplication.GetEnhancementDirectory();
-			sConfigPath = System.IO.Path.Combine(m_ServerPath, sConfigPath + "\\config\\AgencyPersonalization.config");
+			sConfigPath = System.IO.Path.Combine(m_ServerPath, sConfigPath + "/config/AgencyPersonalization.config");
 			AgencyPersonalizationConfig agencyConfig =
 				AgencyPersonalizationConfig.AgencyConfigDeserialize(sConfigPath);
 			if (agencyConfig != null)
@@ -333,7 +333,7 @@ namespace Welririx.Core
 		public static Result ClearGeneratedFiles(string productFamily)
 		{
 			Result res = Result.Success;
-			string path = Path.Combine(ServerApplication.Path, "GeneratedFiles\\" + productFamily);
+			string path = Path.Combine(ServerApplication.Path, "GeneratedFiles/" + productFamily);
 			if (Directory.Exists(path))
 			{
 				try
@@ -517,14 +517,14 @@ namespace Welririx.Core
 				cc = codeProvider.CreateCompiler();
 				//Get directory path
 				string enhDir =  ServerApplication.GetEnhancementDirectory();
-				string sDirPath = Path.Combine(m_ServerPath, enhDir + "\\");
+				string sDirPath = Path.Combine(m_ServerPath, enhDir + "/");
 
 				if (!string.IsNullOrEmpty(rootPath))
 				{
-					rootPath = rootPath.Replace("/", "\\");
-					if (!rootPath.EndsWith("\\"))
+					rootPath = rootPath.Replace("\\", "/");
+					if (!rootPath.EndsWith("/"))
 					{
-						rootPath = rootPath + "\\";
+						rootPath = rootPath + "/";
 					}
 					sDirPath = sDirPath + rootPath;
 				}
@@ -561,19 +561,19 @@ namespace Welririx.Core
 				if (!fileMissing)
 				{
 					referenceAssemblies = new string[10];
-					referenceAssemblies[0] = Path.Combine(ServerApplication.Path, @"bin\Core.dll");
-					referenceAssemblies[1] = Path.Combine(ServerApplication.Path, @"bin\Configuration.dll");
-					referenceAssemblies[2] = Path.Combine(ServerApplication.Path, @"bin\ServerControls.dll");
-					referenceAssemblies[3] = Path.Combine(ServerApplication.Path, @"bin\Welririx.Core.DataManagement.dll");
+					referenceAssemblies[0] = Path.Combine(ServerApplication.Path, "bin/Core.dll");
+					referenceAssemblies[1] = Path.Combine(ServerApplication.Path, "bin/Configuration.dll");
+					referenceAssemblies[2] = Path.Combine(ServerApplication.Path, "bin/ServerControls.dll");
+					referenceAssemblies[3] = Path.Combine(ServerApplication.Path, "bin/Welririx.Core.DataManagement.dll");
 					string netDir = typeof(object).Assembly.CodeBase;
-					netDir = netDir.Remove(0, 8);					
+					netDir = new Uri(netDir).LocalPath;					
 					netDir = System.IO.Directory.GetParent(netDir).ToString();
 					referenceAssemblies[4] = Path.Combine(netDir,"System.dll");
 					referenceAssemblies[5] = Path.Combine(netDir, "System.Web.dll");
 					referenceAssemblies[6] = Path.Combine(netDir, "System.Data.dll");
                     referenceAssemblies[7] = Path.Combine(netDir, "System.Drawing.dll");
-                    referenceAssemblies[8] = Path.Combine(netDir, "System.XML.dll");
-					referenceAssemblies[9] = Path.Combine(netDir, "System.XML.Linq.dll");
+                    referenceAssemblies[8] = Path.Combine(netDir, "System.Xml.dll");
+					referenceAssemblies[9] = Path.Combine(netDir, "System.Xml.Linq.dll");
 
 					if (!System.IO.Directory.Exists(sDirPath))
 					{
@@ -581,7 +581,7 @@ namespace Welririx.Core
 					}
 					if (System.IO.Directory.Exists(sDirPath))
 					{
-						string enhBinDir = Path.Combine(sDirPath, "bin\\");
+						string enhBinDir = Path.Combine(sDirPath, "bin/");
 						if (!System.IO.Directory.Exists(enhBinDir))
 						{
 							System.IO.Directory.CreateDirectory(enhBinDir);
@@ -653,7 +653,7 @@ namespace Welririx.Core
 			Result res = Result.Success;
 			//Get Control Directory
 			string enhDir =  ServerApplication.GetEnhancementDirectory();
-			string sDirPath = Path.Combine(m_ServerPath, enhDir + "\\");
+			string sDirPath = Path.Combine(m_ServerPath, enhDir + "/");
 
 			try
 			{
@@ -776,7 +776,7 @@ namespace Welririx.Core
 				string enhancementDir =  ServerApplication.GetEnhancementDirectory();
 
 				assemblyOut = Path.Combine(ServerApplication.Path, 
-					enhancementDir + "\\bin\\" + sAssemblyOut);
+					enhancementDir + "/bin/" + sAssemblyOut);
 
 				bool bFoundHole = true;
 				int iCounter = 0;
@@ -957,7 +957,7 @@ namespace Welririx.Core
 			string enhDir =  ServerApplication.GetEnhancementDirectory();
 			foreach (KeyValuePair<string, string> externalRef in externalRefs)
 			{
-				string sAssemblyOut = System.IO.Path.Combine(ServerApplication.Path, enhDir + "\\bin\\" + externalRef.Key);
+				string sAssemblyOut = System.IO.Path.Combine(ServerApplication.Path, enhDir + "/bin/" + externalRef.Key);
 				if (System.IO.File.Exists(sAssemblyOut))
 				{
 					wholeDll.ReferencedAssemblies.Add(sAssemblyOut);
@@ -980,9 +980,9 @@ namespace Welririx.Core
 		{
 			//Create methods cs directory if it is not exist
 			string enhDir =  ServerApplication.GetEnhancementDirectory();
-			ValidateAndCreateDirectory(Path.Combine(m_ServerPath, enhDir + "\\bin"));
-			ValidateAndCreateDirectory(Path.Combine(m_ServerPath, enhDir + "\\config"));
-			ValidateAndCreateDirectory(Path.Combine(m_ServerPath, enhDir + "\\temp"));
+			ValidateAndCreateDirectory(Path.Combine(m_ServerPath, enhDir + "/bin"));
+			ValidateAndCreateDirectory(Path.Combine(m_ServerPath, enhDir + "/config"));
+			ValidateAndCreateDirectory(Path.Combine(m_ServerPath, enhDir + "/temp"));
 		}
 
 		public void ValidateAndCreateDirectory(string directoryPath)
@@ -1002,7 +1002,7 @@ namespace Welririx.Core
 			this.ReferenceCommonAssemblies(codeCompileUnit);
 			if (productFamily.StartsWith("Welririx.HITS."))
 			{
-				codeCompileUnit.ReferencedAssemblies.Add(System.IO.Path.Combine(ServerApplication.Path, "bin\\HITSBase.dll"));
+				codeCompileUnit.ReferencedAssemblies.Add(System.IO.Path.Combine(ServerApplication.Path, "bin/HITSBase.dll"));
 			}
 			IEventHandlerCollection eventHandlersOfOneDLL = null;
 			Result res = this.LoadSameDllHandlersCollection(assemblyName, out eventHandlersOfOneDLL);
@@ -1112,13 +1112,13 @@ namespace Welririx.Core
 					codeCompileUnit.AssemblyCustomAttributes.Add(new CodeAttributeDeclaration("System.Reflection.AssemblyCopyright", new CodeAttributeArgument(new CodePrimitiveExpression("Welririx Information Technologies, 2003"))));
 					CompilerParameters compilerParameters = new System.CodeDom.Compiler.CompilerParameters();
 					string enhDir =  ServerApplication.GetEnhancementDirectory();
-					compilerParameters.OutputAssembly = System.IO.Path.Combine(ServerApplication.Path, enhDir + "\\bin\\" + assemblyNameWithSuffix);
+					compilerParameters.OutputAssembly = System.IO.Path.Combine(ServerApplication.Path, enhDir + "/bin/" + assemblyNameWithSuffix);
 					compilerParameters.GenerateInMemory = false;
 					if (this.m_generateForDebug)
 					{
 						compilerParameters.IncludeDebugInformation = true;
 					}
-					string tempDir = System.IO.Path.Combine(ServerApplication.Path, enhDir + "\\temp");
+					string tempDir = System.IO.Path.Combine(ServerApplication.Path, enhDir + "/temp");
 					if (!System.IO.Directory.Exists(tempDir))
 					{
 						System.IO.Directory.CreateDirectory(tempDir);
@@ -1478,9 +1478,9 @@ namespace Welririx.Core
 
 		private void ReferenceCommonAssemblies(CodeCompileUnit unit)
 		{
-			unit.ReferencedAssemblies.Add(System.IO.Path.Combine(ServerApplication.Path, "bin\\Core.dll")); 
-			unit.ReferencedAssemblies.Add(System.IO.Path.Combine(ServerApplication.Path, "bin\\Configuration.dll"));
-			unit.ReferencedAssemblies.Add(System.IO.Path.Combine(ServerApplication.Path, "bin\\Welririx.Core.DataManagement.dll"));
+			unit.ReferencedAssemblies.Add(System.IO.Path.Combine(ServerApplication.Path, "bin/Core.dll")); 
+			unit.ReferencedAssemblies.Add(System.IO.Path.Combine(ServerApplication.Path, "bin/Configuration.dll"));
+			unit.ReferencedAssemblies.Add(System.IO.Path.Combine(ServerApplication.Path, "bin/Welririx.Core.DataManagement.dll"));
 			unit.ReferencedAssemblies.Add("System.dll"); 
 			unit.ReferencedAssemblies.Add("System.Web.dll");
 			unit.ReferencedAssemblies.Add("System.Xml.dll");
