@@ -1,7 +1,7 @@
 // Stand-in for the metadata-driven code generator of whole product families, which is not part
 // of this server. It writes one placeholder source file a table of the family into the generation
-// folder, and its Compile only checks that the families the family's foreign keys refer to were
-// generated before it; it generates and compiles no business objects.
+// folder, and its Compile only checks that the agency families that the family's foreign keys refer
+// to were generated before it; it generates and compiles no business objects.
 namespace Welririx.MetaData.Generation
 {
 	using System.Data;
@@ -41,11 +41,12 @@ namespace Welririx.MetaData.Generation
 			return result;
 		}
 
-		/// <summary>Fails when a family that this one refers to has not been generated yet.</summary>
+		/// <summary>Fails when an agency family that this one refers to has not been generated yet.</summary>
 		public Result Compile(string productFamily)
 		{
 			if (!MetadataCacheService.IsMetadataCacheAvailable) return Result.Success;
 			string missing = MetadataCacheService.Current.DatabaseConstraintInfo.GetConstraints(productFamily)
+				.Where(c => !string.Equals(c.ReferencedOwner, "Welririx", System.StringComparison.OrdinalIgnoreCase))
 				.Select(c => c.ReferencedFamily).FirstOrDefault(f => f != productFamily && !Directory.Exists(Path.Combine(m_RootPath, f)));
 			return missing == null ? Result.Success
 				: new Result(53031, ResultSeverity.Error, productFamily + " refers to " + missing + ", which is not generated yet.");

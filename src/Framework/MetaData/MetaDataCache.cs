@@ -56,6 +56,7 @@ namespace Welririx.MetaData
 		public string Table;
 		public string Column;
 		public string ReferencedFamily;
+		public string ReferencedOwner;
 		public string ReferencedTable;
 		public string ReferencedColumn;
 	}
@@ -82,7 +83,7 @@ namespace Welririx.MetaData
 		public Result LoadConstraintsForOwner(int productFamilyKey)
 		{
 			const string sql = @"select cons.name as consname, fam.name as family, tbl.name as tbl, col.name as col,
-				rfam.name as rfamily, rtbl.name as rtbl, rcol.name as rcol
+				rfam.name as rfamily, rfam.owner as rowner, rtbl.name as rtbl, rcol.name as rcol
 				from metadata.dbconstraint cons
 				join metadata.dbcolumnconstraintlink link on link.constraintkey = cons.constraintkey
 				join metadata.dbcolumn col on col.columnkey = link.columnkey
@@ -105,7 +106,7 @@ namespace Welririx.MetaData
 				constraints.Add(new ConstraintInfo
 				{
 					Name = (string)row["consname"], Family = familyName, Table = (string)row["tbl"], Column = (string)row["col"],
-					ReferencedFamily = (string)row["rfamily"], ReferencedTable = (string)row["rtbl"], ReferencedColumn = (string)row["rcol"]
+					ReferencedFamily = (string)row["rfamily"], ReferencedOwner = (string)row["rowner"], ReferencedTable = (string)row["rtbl"], ReferencedColumn = (string)row["rcol"]
 				});
 			}
 			if (familyName != null) m_ByFamily[familyName] = constraints;
