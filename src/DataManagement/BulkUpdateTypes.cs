@@ -45,23 +45,6 @@ namespace Welririx.Core
 			return bind;
 		}
 	}
-
-	/// <summary>Reads members by bind path.</summary>
-	public static class MethodSet
-	{
-		/// <summary>The value of a property path ("Prop" or "Component.Prop") of any object; null past a null.</summary>
-		public static object GetObjectMemberValue(object obj, string bind)
-		{
-			foreach (string name in bind.Split('.'))
-			{
-				if (obj == null) return null;
-				System.Reflection.PropertyInfo property = obj.GetType().GetProperty(name);
-				if (property == null) throw new ArgumentException(obj.GetType().Name + " has no property " + name);
-				obj = property.GetValue(obj, null);
-			}
-			return obj;
-		}
-	}
 }
 
 namespace Welririx.AssetManagement

@@ -4,6 +4,7 @@ using System.Linq;
 using Agency.Test;
 using Welririx.Core;
 using Welririx.Core.Business;
+using Welririx.Core.Data;
 using Welririx.Core.Security;
 using Xunit;
 using static Welririx.Core.Tests.TestComponents;
@@ -173,6 +174,20 @@ namespace Welririx.Core.Tests
 			Assert.Equal(2, count);
 			Assert.Equal(new[] { "Agency.Test.EventNote.EVENTKEY", "Welririx.Core.EventHandler.EVENTKEY", "Welririx.Core.EventHandler.EVENTKEY" }, seen.OrderBy(s => s));
 			Assert.Equal(new[] { "seen", "seen" }, Handlers(evt).Select(h => h.Comments));
+		}
+
+		[Fact]
+		public void LinkedObjectsAreTheTablesThatAForeignKeyLinksToAComponent()
+		{
+			EventNote.EnsureFamily();
+			System.Collections.ArrayList linked = null;
+			CDBProvider provider = ((IReadOnlyComponent)UserSecurityService.CurrentUser).GetProvider();
+
+			Assert.True(MDStaticHelp.FindLinkedObjects(provider, "Core", "WelririxEvent", false, ref linked).IsSuccess);
+			Assert.Equal(new[] { "Agency.Test.EventNote", "Welririx.Core.EventHandler", "Welririx.Core.WelririxEvent" }, linked.Cast<string>());
+			Assert.True(MDStaticHelp.FindLinkedObjects(provider, "Core", "WelririxEvent", true, ref linked).IsSuccess);
+			Assert.Equal(new[] { "Agency.Test.EventNote" }, linked.Cast<string>());
+			Assert.True(MDStaticHelp.FindLinkedObjects(provider, "Core", "Preferences", true, ref linked).IsNoDataFound);
 		}
 	}
 }

@@ -185,13 +185,7 @@ namespace Welririx.Core.Business
 		/// <summary>The value of a property, or of a property of a component property: "Prop" or "Component.Prop".</summary>
 		public object GetProperty(string bind)
 		{
-			object owner = this;
-			foreach (string name in bind.Split('.'))
-			{
-				if (owner == null) return null;
-				owner = PropertyOf(owner, name).GetValue(owner, null);
-			}
-			return owner;
+			return MethodSet.GetObjectMemberValue(this, bind);
 		}
 
 		/// <summary>Sets a property, or a property of a component property, by its bind path.</summary>
@@ -202,7 +196,7 @@ namespace Welririx.Core.Business
 				int dot = bind.LastIndexOf('.');
 				object owner = dot < 0 ? this : GetProperty(bind.Substring(0, dot));
 				if (owner == null) return new Result(28013, ResultSeverity.Error, bind + " has no owner to set it on.");
-				System.Reflection.PropertyInfo property = PropertyOf(owner, bind.Substring(dot + 1));
+				System.Reflection.PropertyInfo property = MethodSet.PropertyOf(owner, bind.Substring(dot + 1));
 				if (value != null && !property.PropertyType.IsInstanceOfType(value))
 					value = property.PropertyType.IsEnum ? Enum.ToObject(property.PropertyType, value) : Convert.ChangeType(value, property.PropertyType);
 				property.SetValue(owner, value, null);
@@ -212,13 +206,6 @@ namespace Welririx.Core.Business
 			{
 				return new Result(28013, ResultSeverity.Error, "Cannot set " + bind + ": " + (e.InnerException ?? e).Message, e);
 			}
-		}
-
-		private static System.Reflection.PropertyInfo PropertyOf(object owner, string name)
-		{
-			System.Reflection.PropertyInfo property = owner.GetType().GetProperty(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
-			if (property == null) throw new ArgumentException(owner.GetType().Name + " has no property " + name);
-			return property;
 		}
 		#endregion
 
