@@ -178,5 +178,51 @@ namespace Welririx.Core.Tests
 			Assert.Equal(value, found.GetDataValue(column));
 			Assert.True(all.Count >= matching.Count);
 		}
+
+		[Fact]
+		public void NestedTransactionsAreSavepointsThatTheOutermostCommitsOrRollsBack()
+		{
+			ISystemUserLog outer = New<ISystemUserLog>("Welririx.Core.SystemUserLog");
+			ITransactable transaction = (ITransactable)outer;
+			Assert.True(transaction.BeginTransaction("Outer").IsSuccess);
+			outer.UserName = "kept";
+			Assert.True(outer.Add().IsSuccess);
+			Assert.True(transaction.BeginTransaction("Inner").IsSuccess);
+			ISystemUserLog inner = New<ISystemUserLog>("Welririx.Core.SystemUserLog");
+			inner.UserName = "undone";
+			Assert.True(inner.Add().IsSuccess);
+			Assert.True(transaction.RollBackTransaction("Inner").IsSuccess);
+			Assert.True(transaction.CommitTransaction("Outer").IsSuccess);
+			Assert.True(inner.LoadByKey().IsNoDataFound);
+			Assert.True(outer.LoadByKey().IsSuccess);
+
+			Assert.True(transaction.BeginTransaction("Outer").IsSuccess);
+			outer.WindowsName = "changed";
+			Assert.True(outer.Update().IsSuccess);
+			Assert.True(transaction.RollBackTransaction("Outer").IsSuccess);
+			ISystemUserLog again = New<ISystemUserLog>("Welririx.Core.SystemUserLog");
+			again.UserLogKey = outer.UserLogKey;
+			Assert.Equal("", again.WindowsName);
+			Assert.True(transaction.CommitTransaction("Outer").HasFailed);
+		}
+
+		private class LicensedNote : Agency.Test.EventNote
+		{
+			public override string SystemLicense { get { return "YCMD1400"; } }
+		}
+
+		[Fact]
+		public void AComponentThatNeedsALicenceIsNeitherSavedNorLoaded()
+		{
+			Agency.Test.EventNote.EnsureFamily();
+			LicensedNote note = new LicensedNote { UserInfo = Welririx.Core.Security.UserSecurityService.CurrentUser };
+			note.Note = "licensed";
+			Assert.False(note.IsLicensed);
+			Result added = note.Add();
+			Assert.True(added.HasFailed);
+			Assert.Contains("is not licensed", added.Description);
+			note.NoteKey = 1;
+			Assert.True(note.LoadByKey().HasFailed);
+		}
 	}
 }
