@@ -5,7 +5,6 @@ namespace Welririx.Core.Business
 	using System.Data;
 	using System.Linq;
 	using System.Runtime.Serialization;
-	using System.Text;
 	using Welririx.Core.AccessControl;
 	using Welririx.Core.Data;
 
@@ -308,14 +307,10 @@ namespace Welririx.Core.Business
 		/// <summary>Loads the first row that matches, in that order; the select list is the component's columns.</summary>
 		public virtual Result Load(DBOperativeCollection select, DBOperativeCollection where, DBOperativeCollection orderBy)
 		{
-			m_AutoLoadTried = true;
-			return Run(ComponentProcessStatus.None, () =>
+			return LoadFirst(query =>
 			{
-				DBQuery query = new DBQuery(Schema);
 				string condition = where != null && where.Count > 0 ? " where " + where.ToSql(query) : "";
-				string order = orderBy != null && orderBy.Count > 0 ? " order by " + string.Join(", ", orderBy.Select(o => o.ToExpression(query))) : "";
-				DataTable rows = GetProvider().Fill("select " + query.Table.QualifiedName + ".* from " + query.From + condition + order + " limit 1", query.Parameters).Tables[0];
-				return rows.Rows.Count == 0 ? Result.NoDataFound : Fill(rows.Rows[0]);
+				return orderBy != null && orderBy.Count > 0 ? condition + " order by " + string.Join(", ", orderBy.Select(o => o.ToExpression(query))) : condition;
 			});
 		}
 
@@ -334,9 +329,9 @@ namespace Welririx.Core.Business
 		{
 			return Run(ComponentProcessStatus.None, () =>
 			{
-				DBParameterCollection parameters = new DBParameterCollection();
-				string sql = "select count(*) from " + Schema.QualifiedName + " where " + WhereColumns(m_KeyColumns, parameters);
-				object count = GetProvider().Fill(sql, parameters).Tables[0].Rows[0][0];
+				DBQuery query = new DBQuery(Schema);
+				string sql = "select count(*) from " + query.From + " where " + WhereColumns(m_KeyColumns, query);
+				object count = GetProvider().Fill(sql, query.Parameters).Tables[0].Rows[0][0];
 				return Convert.ToInt64(count) > 0 ? Result.Success
 					: new Result(3540001, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", Schema.CommonID));
 			});
@@ -362,14 +357,9 @@ namespace Welririx.Core.Business
 				if (result.HasFailed) return result;
 
 				List<SchemaColumn> columns = table.AllColumns.Where(c => !IsNull(c.Name)).ToList();
-				DBParameterCollection parameters = new DBParameterCollection();
-				StringBuilder values = new StringBuilder();
-				foreach (SchemaColumn column in columns)
-				{
-					values.Append(values.Length > 0 ? ", " : "").Append("@p" + parameters.Count);
-					parameters.Add("p" + parameters.Count, GetDataValue(column.Name));
-				}
-				GetProvider().Execute("insert into " + table.QualifiedName + " (" + string.Join(", ", columns.Select(c => c.Name)) + ") values (" + values + ")", parameters);
+				DBQuery query = new DBQuery(table);
+				string values = string.Join(", ", columns.Select(c => query.Parameter(GetDataValue(c.Name))));
+				GetProvider().Execute("insert into " + table.QualifiedName + " (" + string.Join(", ", columns.Select(c => c.Name)) + ") values (" + values + ")", query.Parameters);
 				UnderlyingDataStore.ClearDirty();
 				IsLoaded = true;
 				return result;
@@ -387,15 +377,10 @@ namespace Welririx.Core.Business
 				List<SchemaColumn> dirty = table.AllColumns.Where(c => IsDirty(c.Name)).ToList();
 				if (dirty.Count == 0) return result;
 
-				DBParameterCollection parameters = new DBParameterCollection();
-				StringBuilder set = new StringBuilder();
-				foreach (SchemaColumn column in dirty)
-				{
-					set.Append(set.Length > 0 ? ", " : "").Append(column.Name + " = @p" + parameters.Count);
-					parameters.Add("p" + parameters.Count, IsNull(column.Name) ? null : GetDataValue(column.Name));
-				}
-				string where = WhereColumns(m_KeyColumns, parameters);
-				if (GetProvider().Execute("update " + table.QualifiedName + " set " + set + " where " + where, parameters) == 0)
+				DBQuery query = new DBQuery(table);
+				string set = string.Join(", ", dirty.Select(c => c.Name + " = " + query.Parameter(IsNull(c.Name) ? null : GetDataValue(c.Name))));
+				string where = WhereColumns(m_KeyColumns, query);
+				if (GetProvider().Execute("update " + table.QualifiedName + " set " + set + " where " + where, query.Parameters) == 0)
 					return Result.NoDataFound;
 				UnderlyingDataStore.ClearDirty();
 				IsLoaded = true;
@@ -407,9 +392,9 @@ namespace Welririx.Core.Business
 		{
 			return Run(ComponentProcessStatus.Delete, () =>
 			{
-				DBParameterCollection parameters = new DBParameterCollection();
-				string where = WhereColumns(m_KeyColumns, parameters);
-				if (GetProvider().Execute("delete from " + Schema.QualifiedName + " where " + where, parameters) == 0)
+				DBQuery query = new DBQuery(Schema);
+				string where = WhereColumns(m_KeyColumns, query);
+				if (GetProvider().Execute("delete from " + query.Table.QualifiedName + " where " + where, query.Parameters) == 0)
 					return Result.NoDataFound;
 				IsLoaded = false;
 				return Result.Success;
@@ -427,13 +412,19 @@ namespace Welririx.Core.Business
 
 		private Result LoadWhere(List<DBRef> columns)
 		{
+			if (columns.Count == 0) return Result.NoDataFound;
+			return LoadFirst(query => " where " + WhereColumns(columns, query));
+		}
+
+		/// <summary>Loads the first row of the table that the conditions and order (" where ... order by ...") give.</summary>
+		private Result LoadFirst(Func<DBQuery, string> conditions)
+		{
 			m_AutoLoadTried = true;
 			return Run(ComponentProcessStatus.None, () =>
 			{
-				if (columns.Count == 0) return Result.NoDataFound;
-				DBParameterCollection parameters = new DBParameterCollection();
-				string sql = "select * from " + Schema.QualifiedName + " where " + WhereColumns(columns, parameters);
-				DataTable rows = GetProvider().Fill(sql, parameters).Tables[0];
+				DBQuery query = new DBQuery(Schema);
+				string rest = conditions(query);
+				DataTable rows = GetProvider().Fill("select " + query.Table.QualifiedName + ".* from " + query.From + rest + " limit 1", query.Parameters).Tables[0];
 				return rows.Rows.Count == 0 ? Result.NoDataFound : Fill(rows.Rows[0]);
 			});
 		}
@@ -461,21 +452,12 @@ namespace Welririx.Core.Business
 			}
 		}
 
-		/// <summary>column = @p for each set column, column is null for each null one.</summary>
-		private string WhereColumns(IEnumerable<DBRef> columns, DBParameterCollection parameters)
+		/// <summary>column = value for each set column, column is null for each null one.</summary>
+		private string WhereColumns(IEnumerable<DBRef> columns, DBQuery query)
 		{
-			List<string> parts = new List<string>();
-			foreach (DBRef column in columns)
-			{
-				if (IsNull(column.Column))
-					parts.Add(column.Column + " is null");
-				else
-				{
-					parts.Add(column.Column + " = @p" + parameters.Count);
-					parameters.Add("p" + parameters.Count, GetDataValue(column.Column));
-				}
-			}
-			return string.Join(" and ", parts);
+			return string.Join(" and ", columns.Select(c => IsNull(c.Column)
+				? query.Compare(c.Column, ComparisonOperator.IsNull, null)
+				: query.Compare(c.Column, ComparisonOperator.Equal, GetDataValue(c.Column))));
 		}
 
 		private Result Unlicensed()
