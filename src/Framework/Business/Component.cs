@@ -121,7 +121,7 @@ namespace Welririx.Core.Business
 
 		public virtual CDBProvider GetProvider()
 		{
-			return UserInfo != null ? UserInfo.UsersDefaultProvider : ServerApplication.DefaultProvider;
+			return UserInfo != null ? UserInfo.GetProvider() : ServerApplication.DefaultProvider;
 		}
 
 		public static bool IsEmptyValue(object value)
