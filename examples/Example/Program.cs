@@ -7,8 +7,9 @@ using Welririx.Core.Security;
 namespace Welririx.Core.Example
 {
 	/// <summary>
-	/// Saves a user log entry and a user's preferences in the local PostgreSQL database that
-	/// App.config names, then reads both back through ServerApplication.NewComponent.
+	/// Saves a user log entry and a user's preferences (loaded first, so that a later run updates
+	/// them) in the local PostgreSQL database that App.config names, then reads both back through
+	/// ServerApplication.NewComponent.
 	/// </summary>
 	public static class Program
 	{
@@ -26,6 +27,9 @@ namespace Welririx.Core.Example
 			IPreferences prefs = (IPreferences)ServerApplication.NewComponent("Welririx.Core.Preferences", user);
 			prefs.ObjectKey = user.UserName;
 			prefs.ObjectType = "Example";
+			XmlDocument savedXml;
+			Result loaded = prefs.LoadPrefs(out savedXml);
+			if (loaded.HasFailed) result += loaded;
 			result += prefs.SavePrefs(xml);
 			if (result.HasFailed)
 			{

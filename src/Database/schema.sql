@@ -1,4 +1,4 @@
--- Schema of the Core tables (schema CORE, plus an empty METADATA schema), taken from the generated GetSchemaTable methods.
+-- Schema of the Core tables (schema CORE), taken from the generated GetSchemaTable methods, and the METADATA that describes them.
 -- Loaded by scripts/setup.sh before every test run; it drops and recreates both schemas, so each load starts clean.
 
 DROP SCHEMA IF EXISTS CORE CASCADE;
@@ -43,7 +43,8 @@ CREATE TABLE CORE.SESSIONDATA (
     MODDTTM timestamp,
     VALUE text,
     SESSIONDATAKEY integer NOT NULL PRIMARY KEY,
-    SESSIONID varchar(24)
+    SESSIONID varchar(24),
+    UNIQUE (SESSIONID, APPLETID, DATAKEY)
 );
 
 -- src/Welririx/Core/PreferencesBase.cs
@@ -56,7 +57,8 @@ CREATE TABLE CORE.PREFERENCES (
     MODDTTM timestamp,
     OBJKEY varchar(30),
     OBJTYPE varchar(30),
-    PREFERENCESKEY integer NOT NULL PRIMARY KEY
+    PREFERENCESKEY integer NOT NULL PRIMARY KEY,
+    UNIQUE (OBJKEY, OBJTYPE)
 );
 
 -- src/CoreObjects/Welririx.Core/SystemInformationBase.cs (string key, no sequence)
@@ -73,7 +75,7 @@ CREATE TABLE CORE.SystemInformation (
 );
 
 -- src/Welririx/Core/Main/WelririxEvent/WelririxEventBase.cs
-CREATE SEQUENCE CORE.ZEQ_HANSENEVENT;
+CREATE SEQUENCE CORE.ZEQ_HANSENEVENT START 2;
 CREATE TABLE CORE.HANSENEVENT (
     ADDBY varchar(30),
     ADDDTTM timestamp DEFAULT now(),
@@ -93,7 +95,7 @@ CREATE TABLE CORE.HANSENEVENT (
 );
 
 -- src/Core.Generated/Code/EventHandlerBase.cs
-CREATE SEQUENCE CORE.ZEQ_EVENTHANDLER;
+CREATE SEQUENCE CORE.ZEQ_EVENTHANDLER START 2;
 CREATE TABLE CORE.EVENTHANDLER (
     ACTIVE varchar(1) DEFAULT 'N',
     NAMESPACE varchar(300),
@@ -115,6 +117,11 @@ CREATE TABLE CORE.EVENTHANDLER (
     SOURCECODE text,
     CONSTRAINT FK_EVENTHANDLER_EVENT FOREIGN KEY (EVENTKEY) REFERENCES CORE.HANSENEVENT (EVENTKEY)
 );
+
+-- Key 1 of both is reserved for the FormulaRunner (src/CoreObjects_resolved/EventHandler.cs), which is no real event;
+-- a handler saved with no event takes EVENTKEY 1.
+INSERT INTO CORE.HANSENEVENT (EVENTKEY, PRODFAMILYNAME) VALUES (1, 'Core');
+INSERT INTO CORE.EVENTHANDLER (HANDLERKEY, EVENTKEY) VALUES (1, 1);
 
 -- src/ServerComponents/Event_Handling/Custom/EventHandlerDisplayBase.cs
 CREATE SEQUENCE CORE.ZEQ_EHDISPLAY;

@@ -36,6 +36,16 @@ namespace Welririx.Core
 		public static string ProviderName { get; set; } = Setting("Welririx.ProviderName");
 		public static string ConnectionString { get; set; } = Setting("Welririx.ConnectionString");
 
+		/// <summary>Formula assemblies are read from their bytes, so the agency assemblies that they reference are found here.</summary>
+		static ServerApplication()
+		{
+			AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
+			{
+				string dllName = new AssemblyName(args.Name).Name + ".dll";
+				return File.Exists(System.IO.Path.Combine(Path, GetEnhancementDirectory(), "bin", dllName)) ? LoadRuleHandlerAssembly(dllName) : null;
+			};
+		}
+
 		internal static string Setting(string name)
 		{
 			return ConfigurationManager.AppSettings[name] ?? "";

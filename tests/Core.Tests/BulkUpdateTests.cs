@@ -62,6 +62,15 @@ namespace Welririx.Core.Tests
 			Assert.Contains("HandlerKey is required", errors[0].Result.Description);
 			Assert.Equal("Return Result.Success", Handler(second.HandlerKey).SourceCode);
 			Assert.Equal("Second", Handler(second.HandlerKey).HandlerDisplayName);
+
+			IWelririxEvent other = AddEvent("Core", Unique("Permit"), "OnSave");
+			IEventHandler moving = Original("unused");
+			moving.Event = other;
+			saved = BulkUpdateService.ApplyChanges(moving, new[] { Handler(first.HandlerKey), Handler(second.HandlerKey) },
+				new[] { "Event.ProductFamilyName", "Event.BusinessObjectName", "Event.Name" }, out errors);
+			Assert.Equal(2, saved);
+			Assert.Empty(errors);
+			Assert.Equal(new[] { other.EventKey, other.EventKey }, new[] { first, second }.Select(h => Handler(h.HandlerKey).Event.EventKey));
 		}
 
 		[Fact]

@@ -77,6 +77,10 @@ namespace Welririx.Core.Tests
 			IEventHandler runner = New<IEventHandler>("Welririx.Core.EventHandler");
 			Assert.True(runner.LoadByDisplayName("Welririx.CDR.Building." + component, "OnSave").IsSuccess);
 			Assert.Equal(1, runner.HandlerKey);
+			Assert.True(runner.LoadByKey().IsSuccess);
+			Assert.True(string.IsNullOrEmpty(runner.HandlerDisplayName));
+			Assert.Equal(1, runner.Event.EventKey);
+			Assert.True(string.IsNullOrEmpty(runner.Event.Name));
 		}
 
 		[Fact]
@@ -98,20 +102,21 @@ namespace Welririx.Core.Tests
 			IEventHandler exact = AddHandler(evt, "Exact", h => { h.ExtraDLLsToInclude = "Water:" + family + ":"; h.DllName = "X_" + family + "001.dll"; });
 			AddHandler(evt, "Longer", h => { h.ExtraDLLsToInclude = "Simple" + family + ":"; h.DllName = "X_" + family + "002.dll"; });
 			AddHandler(evt, "Elsewhere", h => { h.ExtraDLLsToInclude = "Water:"; h.DllName = "X_" + family + "Other.dll"; });
+			IEventHandler upper = AddHandler(evt, "Upper", h => { h.ExtraDLLsToInclude = "Sewer:" + family.ToUpper() + ":"; h.DllName = "X_" + family.ToUpper() + "003.dll"; });
 
 			IEventHandlerCollection byFamily = New<IEventHandlerCollection>("Welririx.Core.EventHandlerCollection");
 			Assert.True(byFamily.LoadHandlersForAgencyProductFamily(family).IsSuccess);
-			Assert.Equal(new[] { exact.HandlerKey }, byFamily.Cast<IEventHandler>().Select(h => h.HandlerKey));
+			Assert.Equal(new[] { exact.HandlerKey, upper.HandlerKey }, byFamily.Cast<IEventHandler>().Select(h => h.HandlerKey));
 
 			IEventHandlerCollection all = New<IEventHandlerCollection>("Welririx.Core.EventHandlerCollection");
 			string names;
 			Assert.True(all.LoadHandlersForAllAgencyProducts(new ArrayList { family, "Simple" + family, family, " " }, out names).IsSuccess);
-			Assert.Equal(new[] { "Exact", "Longer" }, all.Cast<IEventHandler>().Select(h => h.HandlerDisplayName));
-			Assert.Equal("Exact\nLonger\n", names);
+			Assert.Equal(new[] { "Exact", "Upper", "Longer" }, all.Cast<IEventHandler>().Select(h => h.HandlerDisplayName));
+			Assert.Equal("Exact\nUpper\nLonger\n", names);
 
 			IEventHandlerCollection sameDll = New<IEventHandlerCollection>("Welririx.Core.EventHandlerCollection");
 			Assert.True(sameDll.LoadSameDllHandlers("X_" + family + ".dll").IsSuccess);
-			Assert.Equal(new[] { "Exact", "Longer" }, sameDll.Cast<IEventHandler>().Select(h => h.HandlerDisplayName));
+			Assert.Equal(new[] { "Exact", "Longer", "Upper" }, sameDll.Cast<IEventHandler>().Select(h => h.HandlerDisplayName));
 		}
 
 		[Fact]

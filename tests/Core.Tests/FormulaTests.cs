@@ -74,6 +74,45 @@ namespace Welririx.Core.Tests
 			}
 		}
 
+		[Fact]
+		public void AFormulaRunsAgainstTheAgencyAssemblyOfAFamilyThatItIncludes()
+		{
+			using (ServerFolder server = new ServerFolder())
+			{
+				string used, errors;
+				AddFormulas(out used, "Return New Result(5, ResultSeverity.Success, \"from \" & task.Condition)").RebuildFormulasForAgencyProductFamily(out errors).Assert(errors);
+				string family;
+				IEventHandlerCollection handlers = AddFormulas(out family, "Dim permit As New Agency." + used + ".Permit()\nReturn permit.Formula1(task)");
+				IEventHandler handler = (IEventHandler)handlers[0];
+				handler.AddExtraDll(new[] { used });
+				handler.Update().Assert();
+				handlers.RebuildFormulasForAgencyProductFamily(out errors).Assert(errors);
+
+				// The rebuild loaded both assemblies here: the formula runs in a domain that has loaded neither.
+				AppDomain domain = AppDomain.CreateDomain("Formulas", null, AppDomain.CurrentDomain.SetupInformation);
+				try
+				{
+					domain.SetData("Path", server.Path);
+					domain.SetData("EventKey", handler.Event.EventKey);
+					domain.DoCallBack(InvokeEventOfDomain);
+					Assert.Equal("5 from B", domain.GetData("Value"));
+				}
+				finally
+				{
+					AppDomain.Unload(domain);
+				}
+			}
+		}
+
+		private static void InvokeEventOfDomain()
+		{
+			AppDomain domain = AppDomain.CurrentDomain;
+			ServerApplication.Path = (string)domain.GetData("Path");
+			object value = null;
+			Result result = ServerApplication.InvokeSpecificEvent((int)domain.GetData("EventKey"), UserSecurityService.CurrentUser, ref value, new object[] { new BatchTask { Condition = "B" } });
+			domain.SetData("Value", result.HasFailed ? result.Description : ((Result)value)[0].Code + " " + ((Result)value)[0].Message);
+		}
+
 		private static WelririxBatchTask Task(string condition, BatchTaskStatus status = BatchTaskStatus.Running)
 		{
 			return new WelririxBatchTask

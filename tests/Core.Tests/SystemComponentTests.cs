@@ -97,6 +97,10 @@ namespace Welririx.Core.Tests
 			xml.DocumentElement.SetAttribute("v", "2");
 			Assert.True(prefs.SavePrefs(xml).IsSuccess);
 			Assert.Equal(key, prefs.PreferencesKey);
+			IPreferences twin = New<IPreferences>("Welririx.Core.Preferences");
+			twin.ObjectKey = owner;
+			twin.ObjectType = "Grid";
+			Assert.True(twin.SavePrefs(xml).HasFailed);
 
 			IPreferences loaded = New<IPreferences>("Welririx.Core.Preferences");
 			loaded.ObjectKey = owner;

@@ -154,6 +154,7 @@ namespace Welririx.Core.Business
 
 		protected void InternalOnPropertyChanged(string column, object value)
 		{
+			UnderlyingDataStore.SetDirty(column);
 			IsValid = false;
 			if (PropertyChanged != null) PropertyChanged(column, value);
 		}

@@ -54,7 +54,7 @@ namespace Welririx.Core.Data
 			}
 		}
 
-		/// <summary>The condition that compares a column with a value.</summary>
+		/// <summary>The condition that compares a column with a value; text criteria ignore case, as the product's database does.</summary>
 		public string Compare(string column, ComparisonOperator op, object value)
 		{
 			switch (op)
@@ -66,9 +66,9 @@ namespace Welririx.Core.Data
 				case ComparisonOperator.GreaterThanOrEqual: return column + " >= " + Parameter(value);
 				case ComparisonOperator.LessThan: return column + " < " + Parameter(value);
 				case ComparisonOperator.LessThanOrEqual: return column + " <= " + Parameter(value);
-				case ComparisonOperator.Contains: return column + " like " + Parameter("%" + value + "%");
-				case ComparisonOperator.StartsWith: return column + " like " + Parameter(value + "%");
-				case ComparisonOperator.Like: return column + " like " + Parameter(value);
+				case ComparisonOperator.Contains: return column + " ilike " + Parameter("%" + value + "%");
+				case ComparisonOperator.StartsWith: return column + " ilike " + Parameter(value + "%");
+				case ComparisonOperator.Like: return column + " ilike " + Parameter(value);
 				default: return column + " = " + Parameter(value);
 			}
 		}
