@@ -42,7 +42,7 @@ namespace Welririx.Core
 			AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
 			{
 				string dllName = new AssemblyName(args.Name).Name + ".dll";
-				return File.Exists(System.IO.Path.Combine(Path, GetEnhancementDirectory(), "bin", dllName)) ? LoadRuleHandlerAssembly(dllName) : null;
+				return File.Exists(System.IO.Path.Combine(AgencyUtils.AgencyConfig.BinPath, dllName)) ? LoadRuleHandlerAssembly(dllName) : null;
 			};
 		}
 
@@ -197,7 +197,7 @@ namespace Welririx.Core
 			{
 				Assembly assembly;
 				if (!s_RuleHandlers.TryGetValue(dllName, out assembly))
-					s_RuleHandlers[dllName] = assembly = Assembly.Load(File.ReadAllBytes(System.IO.Path.Combine(Path, GetEnhancementDirectory(), "bin", dllName)));
+					s_RuleHandlers[dllName] = assembly = Assembly.Load(File.ReadAllBytes(System.IO.Path.Combine(AgencyUtils.AgencyConfig.BinPath, dllName)));
 				return assembly;
 			}
 		}

@@ -19,7 +19,8 @@ namespace Welririx.Core.AgencyUtils
 			get { return Path.Combine(ServerApplication.Path, ServerApplication.GetEnhancementDirectory(), "config", "AgencyPersonalization.config"); }
 		}
 
-		private static string BinPath
+		/// <summary>The enhancement folder's bin, where the rebuild writes the agency's assemblies.</summary>
+		internal static string BinPath
 		{
 			get { return Path.Combine(ServerApplication.Path, ServerApplication.GetEnhancementDirectory(), "bin"); }
 		}
