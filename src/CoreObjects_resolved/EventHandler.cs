@@ -90,6 +90,10 @@ namespace Welririx.Core
                             result += base.RollBackTransaction("A_1019_3540");
                         }
                     }
+                    else
+                    {
+                        result += base.RollBackTransaction("A_1019_3540");
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -188,6 +192,7 @@ namespace Welririx.Core
 
                     if (result.IsSuccess)
                     {
+                        result = Result.NoDataFound;
                         foreach (IEventHandler eventHandler in welririxEvent.AssociatedEvents)
                         {
                             if (this.HandlerDisplayName.ToUpper() == eventHandler.HandlerDisplayName.ToUpper())
@@ -285,11 +290,17 @@ namespace Welririx.Core
 				this.BatchFlags |= ComponentBatchFlags.SkipPostActionEvents;
 			}
 
-			Result result = action();
-
-			if (isUpdatingEventHandlerClass)
+			Result result;
+			try
 			{
-				this.BatchFlags ^= ComponentBatchFlags.SkipPostActionEvents;
+				result = action();
+			}
+			finally
+			{
+				if (isUpdatingEventHandlerClass)
+				{
+					this.BatchFlags ^= ComponentBatchFlags.SkipPostActionEvents;
+				}
 			}
 
 			return result;

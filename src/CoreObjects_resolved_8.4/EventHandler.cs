@@ -84,6 +84,7 @@ namespace Welririx.Core
                             if ((dll.Length > 0) && (dll.ToUpper().CompareTo(sAgencyProdFamily.ToUpper()) == 0))
                             {
                                 nHandlerColl.Add(handler);
+                                break;
                             }
                         }
                     }

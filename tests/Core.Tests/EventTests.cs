@@ -22,6 +22,13 @@ namespace Welririx.Core.Tests
 			Assert.Equal(1, first.ExecOrder);
 			Assert.Equal(2, second.ExecOrder);
 
+			IWelririxEvent written = New<IWelririxEvent>("Welririx.Core.WelririxEvent");
+			written.EventKey = evt.EventKey;
+			System.Text.StringBuilder xml = new System.Text.StringBuilder();
+			using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(xml, new System.Xml.XmlWriterSettings { ConformanceLevel = System.Xml.ConformanceLevel.Fragment }))
+				((System.Xml.Serialization.IXmlSerializable)written.AssociatedEvents).WriteXml(writer);
+			Assert.Contains(">Second<", xml.ToString());
+
 			IWelririxEvent loaded = New<IWelririxEvent>("Welririx.Core.WelririxEvent");
 			loaded.EventKey = evt.EventKey;
 			Assert.Equal(new[] { "First", "Second" }, loaded.AssociatedEvents.Cast<IEventHandler>().Select(h => h.HandlerDisplayName));
@@ -73,6 +80,9 @@ namespace Welririx.Core.Tests
 			Assert.True(found.LoadByDisplayName("Welririx.CDR.Building." + component, "OnSave").IsSuccess);
 			Assert.Equal(wanted.HandlerKey, found.HandlerKey);
 			Assert.Equal("Wanted", found.HandlerDisplayName);
+			IEventHandler absent = New<IEventHandler>("Welririx.Core.EventHandler");
+			absent.HandlerDisplayName = "Absent";
+			Assert.True(absent.LoadByDisplayName("Welririx.CDR.Building." + component, "OnSave").IsNoDataFound);
 
 			IEventHandler runner = New<IEventHandler>("Welririx.Core.EventHandler");
 			Assert.True(runner.LoadByDisplayName("Welririx.CDR.Building." + component, "OnSave").IsSuccess);

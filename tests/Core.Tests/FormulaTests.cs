@@ -71,6 +71,15 @@ namespace Welririx.Core.Tests
 				Assert.Contains("Line 2: ", result.Description);
 				Assert.Contains("Succes", result.Description);
 				Assert.Equal(result.Description, errors);
+
+				// Each assembly of the family's handlers is rebuilt, and each failure told once.
+				string other = Unique("Fam");
+				AddHandler(AddEvent(other, "Permit", "OnCalc", TaskSignature), "Formula1", h => { h.SourceCode = "Return Result.Succes"; h.DllName = ServerApplication.AgencyName + "_" + other + "000.dll"; h.ExtraDLLsToInclude = family + ":"; });
+				handlers.LoadHandlersForAgencyProductFamily(family).Assert();
+				handlers.RebuildFormulasForAgencyProductFamily(out errors);
+				Assert.Contains("Product Family: '" + family + "'", errors);
+				Assert.Contains("Product Family: '" + other + "'", errors);
+				Assert.Equal(2, errors.Split(new[] { "Error in Formula" }, StringSplitOptions.None).Length - 1);
 			}
 		}
 

@@ -4,7 +4,9 @@ using System.Linq;
 using System.Xml;
 using Welririx.Core;
 using Welririx.Core.Business;
+using Welririx.Core.AgencyUtils;
 using Welririx.Core.Security;
+using Welririx.MetaData;
 using Xunit;
 using static Welririx.Core.Tests.TestComponents;
 
@@ -30,6 +32,13 @@ namespace Welririx.Core.Tests
 			DataServices.ExecSQL(((IReadOnlyComponent)UserSecurityService.CurrentUser).GetProvider(), sql, null, out unused).Assert(sql);
 		}
 
+		private static object Query(string sql)
+		{
+			System.Data.DataSet rows;
+			DataServices.ExecSQL(((IReadOnlyComponent)UserSecurityService.CurrentUser).GetProvider(), sql, null, out rows).Assert(sql);
+			return rows.Tables[0].Rows[0][0];
+		}
+
 		/// <summary>Writes the applet config and sources: Good builds, Missing has no source, Broken does not compile.</summary>
 		private static void WriteApplets(ServerFolder server, string family)
 		{
@@ -48,6 +57,7 @@ namespace Welririx.Core.Tests
 			File.WriteAllText(source + "GoodControl.ascx.cs", "namespace A { public class GoodControl : System.Web.UI.UserControl { } }");
 			File.WriteAllText(source + "Broken.cs", "namespace A { public class Broken { int } }");
 			File.WriteAllText(server.Enhancement("applets", "Good.ascx"), "<%@ Register name=\"" + agency + "_" + family + "_Good001\" %>\n<div/>");
+			File.WriteAllText(server.Enhancement("applets", "Detail.ascx"), "<%@ Control Language=\"C#\" %>\n<%@ Register name=\"" + agency + "_" + family + "_Good001\" %>");
 		}
 
 		[Fact]
@@ -70,6 +80,13 @@ namespace Welririx.Core.Tests
 				Assert.Equal(new[] { prefix + "Missing001.dll", prefix + "Good002.dll", prefix + "Broken001.dll", "Outside.dll" },
 					config.SelectNodes("//EXTCLASS").Cast<XmlElement>().Select(e => e.GetAttribute("dll")));
 				Assert.Contains("name=\"" + prefix + "Good002\" %>", File.ReadAllText(server.Enhancement("applets", "Good.ascx")));
+				Assert.Contains("name=\"" + prefix + "Good002\" %>", File.ReadAllText(server.Enhancement("applets", "Detail.ascx")));
+
+				XmlDocument held = AgencyConfig.OpenDocToWrite();
+				held.DocumentElement.SetAttribute("saved", "held");
+				AgencyConfig.SaveDocument(held);
+				AgencyConfig.ReleaseFileLock();
+				Assert.Equal("held", AgencyConfig.OpenDocToRead().DocumentElement.GetAttribute("saved"));
 			}
 		}
 
@@ -113,6 +130,16 @@ namespace Welririx.Core.Tests
 
 				NewRebuild().RebuildAllFormulas(out errors);
 				Assert.Contains("File does not exist", errors);
+
+				// Reloaded after its foreign key is gone, a family has no constraints left.
+				MetaDataCache cache = new MetaDataCache();
+				cache.Init(((IReadOnlyComponent)UserSecurityService.CurrentUser).GetProvider());
+				int userKey = (int)Query("select prodfamilykey from metadata.productfamily where name = '" + user + "'");
+				cache.DatabaseConstraintInfo.LoadConstraintsForOwner(userKey).Assert();
+				Assert.Equal("FEEKEY", Assert.Single(cache.DatabaseConstraintInfo.GetConstraints(user)).Column);
+				Sql("delete from metadata.dbcolumnconstraintlink where columnkey in (select columnkey from metadata.dbcolumn col join metadata.dbtable tbl on tbl.tablekey = col.tablekey where tbl.prodfamilykey = " + userKey + ")");
+				cache.DatabaseConstraintInfo.LoadConstraintsForOwner(userKey).Assert();
+				Assert.Empty(cache.DatabaseConstraintInfo.GetConstraints(user));
 			}
 		}
 

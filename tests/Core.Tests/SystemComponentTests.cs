@@ -78,6 +78,8 @@ namespace Welririx.Core.Tests
 			ISessionData fresh = New<ISessionData>("Welririx.Core.SessionData");
 			fresh.SessionDataKey = ((ISessionData)byKey[0]).SessionDataKey;
 			Assert.Equal(new[] { 3, 1, 4 }, (int[])fresh.DataValue);
+			fresh.DataValue = new System.Text.StringBuilder("grid");
+			Assert.Throws<System.Runtime.Serialization.SerializationException>(() => fresh.DataValue);
 
 			Assert.True(byKey.Load(session, "A1", "other").IsNoDataFound);
 			Assert.Empty(byKey);
@@ -208,6 +210,13 @@ namespace Welririx.Core.Tests
 			again.UserLogKey = outer.UserLogKey;
 			Assert.Equal("", again.WindowsName);
 			Assert.True(transaction.CommitTransaction("Outer").HasFailed);
+
+			// An outermost commit that the database refuses ends the transaction all the same.
+			Assert.True(transaction.BeginTransaction("Outer").IsSuccess);
+			((IReadOnlyComponent)outer).GetProvider().Execute("create temp table twice (id int unique deferrable initially deferred); insert into twice values (1), (1)", null);
+			Assert.True(transaction.CommitTransaction("Outer").HasFailed);
+			Assert.True(transaction.BeginTransaction("Outer").IsSuccess);
+			Assert.True(transaction.CommitTransaction("Outer").IsSuccess);
 		}
 
 		private class LicensedNote : Agency.Test.EventNote

@@ -1573,7 +1573,7 @@ namespace Welririx.Core
 						{
 							this._eventHandlerBaseData.SetDirty("HTMLCOMMENTS_SEARCH");
 							this._eventHandlerBaseData.HTMLCOMMENTS_SEARCH = (System.String)value;
-							InternalOnPropertyChanged("HTMLCOMMENTS", this._eventHandlerBaseData.HTMLCOMMENTS);
+							InternalOnPropertyChanged("HTMLCOMMENTS_SEARCH", this._eventHandlerBaseData.HTMLCOMMENTS_SEARCH);
 						}
                         if(Component.IsEmptyValue(value))
                         {

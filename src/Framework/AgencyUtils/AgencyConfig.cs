@@ -52,9 +52,17 @@ namespace Welririx.Core.AgencyUtils
 			s_Lock = null;
 		}
 
+		/// <summary>Writes the file, through the held stream when OpenDocToWrite holds it.</summary>
 		public static void SaveDocument(XmlDocument doc)
 		{
-			doc.Save(ConfigPath);
+			if (s_Lock == null)
+			{
+				doc.Save(ConfigPath);
+				return;
+			}
+			s_Lock.SetLength(0);
+			doc.Save(s_Lock);
+			s_Lock.Flush();
 		}
 
 		/// <summary>

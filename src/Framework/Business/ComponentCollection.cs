@@ -267,7 +267,7 @@ namespace Welririx.Core.Business
 		/// <summary>Writes each child as an element holding its non-null columns.</summary>
 		public void WriteXml(XmlWriter writer)
 		{
-			foreach (Component child in m_Children)
+			foreach (Component child in Children)
 			{
 				writer.WriteStartElement(child.Schema.CommonID);
 				foreach (SchemaColumn column in child.Schema.AllColumns)

@@ -112,9 +112,15 @@ namespace Welririx.Core.Data
 				session.SavePoints.Pop();
 				if (session.SavePoints.Count == 0)
 				{
-					if (commit) session.Transaction.Commit(); else session.Transaction.Rollback();
-					session.Transaction.Dispose();
-					session.Transaction = null;
+					try
+					{
+						if (commit) session.Transaction.Commit(); else session.Transaction.Rollback();
+					}
+					finally
+					{
+						session.Transaction.Dispose();
+						session.Transaction = null;
+					}
 				}
 				else if (commit)
 					session.Transaction.Release(savePoint);

@@ -109,6 +109,13 @@ namespace Welririx.MetaData
 					ReferencedFamily = (string)row["rfamily"], ReferencedOwner = (string)row["rowner"], ReferencedTable = (string)row["rtbl"], ReferencedColumn = (string)row["rcol"]
 				});
 			}
+			if (familyName == null)
+			{
+				// No foreign key left: the family's name, to forget the ones loaded before.
+				result = DataServices.ExecSQL(m_Provider, "select name from metadata.productfamily where prodfamilykey = @family", parameters, out rows);
+				if (result.HasFailed) return result;
+				if (rows.Tables[0].Rows.Count > 0) familyName = (string)rows.Tables[0].Rows[0][0];
+			}
 			if (familyName != null) m_ByFamily[familyName] = constraints;
 			return result;
 		}

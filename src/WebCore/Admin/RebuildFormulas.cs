@@ -135,7 +135,7 @@ namespace Welririx.Core
 					}
 				}
 
-				res = GenerateAgencyAssemblies(family, m_AccUser, m_ServerPath, generationRootPath);
+				res += GenerateAgencyAssemblies(family, m_AccUser, m_ServerPath, generationRootPath);
 				if (res.HasFailed)
 				{
 					AppendBuildError(busErrors, family, res);
@@ -449,7 +449,9 @@ namespace Welririx.Core
 								}
 								else
 								{
+									appletErrors.Add(res.Description);
 									AgencyConfig.ReleaseFileLock();
+									res = Result.Success;
 								}
 							}
 						}
@@ -691,7 +693,7 @@ namespace Welririx.Core
 			{
 				//Get My File Content
 				int iBeginIdx = sAllText.IndexOf("name=");
-				int iEndIdx = sAllText.IndexOf("%>");
+				int iEndIdx = sAllText.IndexOf("%>", Math.Max(iBeginIdx, 0));
 				if (iBeginIdx > 0 && iEndIdx > 0)
 				{
 					sControlName = sAllText.Substring(iBeginIdx + 6, iEndIdx - (iBeginIdx + 6 + 2));
@@ -740,16 +742,17 @@ namespace Welririx.Core
 
 					if (sDllNameOut.Length > 0 && sDllNameOut.IndexOf('_') > 0)
 					{
-						res += GetOutputPath(out sSuffixedAssemblyOut, out sAssemblyOut, sDllNameOut);
+						Result dllRes = GetOutputPath(out sSuffixedAssemblyOut, out sAssemblyOut, sDllNameOut);
 
-						if (res.IsSuccess && sSuffixedAssemblyOut != null && sAssemblyOut != null)
+						if (dllRes.IsSuccess && sSuffixedAssemblyOut != null && sAssemblyOut != null)
 						{
-							res += BuildEntireDll(sAssemblyOut, sSuffixedAssemblyOut, sDllNameIn);
-							if (res.HasFailed)
+							dllRes += BuildEntireDll(sAssemblyOut, sSuffixedAssemblyOut, sDllNameIn);
+							if (dllRes.HasFailed)
 							{
-								sAllErrors += res.Description;
+								sAllErrors += dllRes.Description;
 							}
 						}
+						res += dllRes;
 					}
 				}
 			}
@@ -795,9 +798,9 @@ namespace Welririx.Core
 							}
 							catch
 							{
-								iCounter++;
 								AgencyConfig.AddLockedAssembly(assemblyOut.Replace(".dll",
 									iCounter.ToString("D3") + ".dll"));
+								iCounter++;
 								continue;
 							}
 							bFoundHole = false;
@@ -1277,9 +1280,10 @@ namespace Welririx.Core
 								res += sameDllHandlers.RollBackTransaction();
 							}
 						}
-						catch
+						catch (Exception e)
 						{
 							res += sameDllHandlers.RollBackTransaction();
+							res += new Result(21, ResultSeverity.Error, e.Message, e);
 						}
 					}
 				}

@@ -209,7 +209,7 @@ namespace Welririx.Core
 				catch (Exception ex)
 				{
 					result += base.RollBackTransaction("D_1019_6601");
-					result += new Result(2032L, ResultSeverity.Error, ex);
+					result += new Result(2033L, ResultSeverity.Error, ex);
 				}
 			}
 			

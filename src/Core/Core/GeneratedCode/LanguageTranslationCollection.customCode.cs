@@ -50,7 +50,8 @@ namespace Welririx.Core
             if (!System.String.IsNullOrEmpty(engText))
             {
                 DBOpCol.Add(new Welririx.Core.Data.IDOperativeByCommonID("Core",
-                        "LanguageTranslation.EnglishText", Welririx.Core.Data.ComparisonOperator.Like, engText));
+                        "LanguageTranslation.EnglishText", Welririx.Core.Data.ComparisonOperator.Like,
+                        engText.Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_")));
             }
             else
             {

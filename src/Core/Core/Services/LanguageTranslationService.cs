@@ -40,34 +40,34 @@ namespace Welririx.Core
             }
 
             var cacheKey = new LanguageCacheItem() { Language = language, Text = result, Type = type };
-            if (!_cache.ContainsKey(cacheKey))
+            lock (_cache)
             {
-                lock (_cache)
+                if (!_cache.ContainsKey(cacheKey))
                 {
-                    if (!_cache.ContainsKey(cacheKey))
-                    {
-                        ILanguageTranslation translation = ServerApplication.NewComponent<ILanguageTranslation>();
-                        string text;
-                        translation.GetTranslatedText(type, result, language, out text).Assert();
-                        _cache.Add(cacheKey, text);
-                    }
+                    ILanguageTranslation translation = ServerApplication.NewComponent<ILanguageTranslation>();
+                    string text;
+                    translation.GetTranslatedText(type, result, language, out text).Assert();
+                    _cache.Add(cacheKey, text);
                 }
-            }
 
-            return _cache[cacheKey];
+                return _cache[cacheKey];
+            }
         }
 
         private string GetOriginalText<T>(T obj, string type, Expression<System.Func<T, string>> originalText)
         {
             System.Func<T, string> func = null;
-            if (_functionCache.ContainsKey(type))
+            lock (_functionCache)
             {
-                func = (System.Func<T, string>)_functionCache[type];
-            }
-            else
-            {
-                func = originalText.Compile();
-                _functionCache.Add(type, func);
+                if (_functionCache.ContainsKey(type))
+                {
+                    func = (System.Func<T, string>)_functionCache[type];
+                }
+                else
+                {
+                    func = originalText.Compile();
+                    _functionCache.Add(type, func);
+                }
             }
 
             return func(obj);

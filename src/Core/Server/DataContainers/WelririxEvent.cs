@@ -49,16 +49,24 @@ namespace Welririx.Core
 			oResult = BeginTransaction( "AddEvent" );
 			if ( oResult.IsSuccess )
 			{
-                oResult = base.AddInternal();
+                try
+                {
+                    oResult = base.AddInternal();
 
-				if( oResult.IsSuccess )
-				{
-					oResult = CommitTransaction( "AddEvent" );
-				}
-				else
-				{
-					oResult += RollBackTransaction( "AddEvent" );
-				}
+                    if( oResult.IsSuccess )
+                    {
+                        oResult = CommitTransaction( "AddEvent" );
+                    }
+                    else
+                    {
+                        oResult += RollBackTransaction( "AddEvent" );
+                    }
+                }
+                catch ( Exception ex )
+                {
+                    oResult += RollBackTransaction( "AddEvent" );
+                    oResult += new Result( 2031, ResultSeverity.Fatal, ex );
+                }
 			}
 			return oResult;
 		}
@@ -103,7 +111,7 @@ namespace Welririx.Core
 
                 if ( oDataSet.Tables[0].Rows.Count > 0 )
                 {
-                    aEventKeys.Add( (int)oDataSet.Tables[0].Rows[0][0] );
+                    aEventKeys.Add( oDataSet.Tables[0].Rows[0][0] as int? ?? 0 );
                 }
 
                 foreach ( string sDataBase in aMetaDB )
@@ -114,7 +122,7 @@ namespace Welririx.Core
 
                     if ( oDataSet.Tables[0].Rows.Count > 0 )
                     {
-                        aEventKeys.Add( (int)oDataSet.Tables[0].Rows[0][0] );
+                        aEventKeys.Add( oDataSet.Tables[0].Rows[0][0] as int? ?? 0 );
                     }
                 }
 
@@ -132,7 +140,7 @@ namespace Welririx.Core
                     {
                         sSql = "DBCC CHECKIDENT( '[" + sDataBase.Replace( "]", "]]" ).Replace( "'", "''" ) + "].CORE.HANSENEVENT', RESEED, " + aEventKeys[aEventKeys.Count - 1] + " )";
 
-                        oResult = DataServices.ExecSQL( this.GetProvider(), sSql, (DBParameterCollection)null, out oDataSet );
+                        oResult += DataServices.ExecSQL( this.GetProvider(), sSql, (DBParameterCollection)null, out oDataSet );
                     }
                 }
             }

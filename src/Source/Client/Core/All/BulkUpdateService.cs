@@ -205,7 +205,7 @@ namespace Welririx.Core {
 									foreach (IComponent aRec in collection) {
 										if (((Component)aRec).IsLicensed) {
 											Result opRes = func(aRec, refCol);
-											if (opRes.IsSuccess && res.IsSuccess) {
+											if (opRes.IsSuccess) {
 												recordsChanged++;
 											}
 											else if (opRes.HasFailed) {
