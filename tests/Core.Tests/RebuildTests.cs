@@ -26,17 +26,11 @@ namespace Welririx.Core.Tests
 			return new RebuildFormulas(ServerApplication.Path, ServerApplication.ProviderName, UserSecurityService.CurrentUser.UserName);
 		}
 
-		private static void Sql(string sql)
-		{
-			System.Data.DataSet unused;
-			DataServices.ExecSQL(((IReadOnlyComponent)UserSecurityService.CurrentUser).GetProvider(), sql, null, out unused).Assert(sql);
-		}
-
-		private static object Query(string sql)
+		private static System.Data.DataSet Sql(string sql)
 		{
 			System.Data.DataSet rows;
 			DataServices.ExecSQL(((IReadOnlyComponent)UserSecurityService.CurrentUser).GetProvider(), sql, null, out rows).Assert(sql);
-			return rows.Tables[0].Rows[0][0];
+			return rows;
 		}
 
 		/// <summary>Writes the applet config and sources: Good builds, Missing has no source, Broken does not compile.</summary>
@@ -134,7 +128,7 @@ namespace Welririx.Core.Tests
 				// Reloaded after its foreign key is gone, a family has no constraints left.
 				MetaDataCache cache = new MetaDataCache();
 				cache.Init(((IReadOnlyComponent)UserSecurityService.CurrentUser).GetProvider());
-				int userKey = (int)Query("select prodfamilykey from metadata.productfamily where name = '" + user + "'");
+				int userKey = (int)Sql("select prodfamilykey from metadata.productfamily where name = '" + user + "'").Tables[0].Rows[0][0];
 				cache.DatabaseConstraintInfo.LoadConstraintsForOwner(userKey).Assert();
 				Assert.Equal("FEEKEY", Assert.Single(cache.DatabaseConstraintInfo.GetConstraints(user)).Column);
 				Sql("delete from metadata.dbcolumnconstraintlink where columnkey in (select columnkey from metadata.dbcolumn col join metadata.dbtable tbl on tbl.tablekey = col.tablekey where tbl.prodfamilykey = " + userKey + ")");
