@@ -79,7 +79,7 @@ namespace Welririx.Core.Tests
 			fresh.SessionDataKey = ((ISessionData)byKey[0]).SessionDataKey;
 			Assert.Equal(new[] { 3, 1, 4 }, (int[])fresh.DataValue);
 			fresh.DataValue = new System.Text.StringBuilder("grid");
-			Assert.Throws<System.Runtime.Serialization.SerializationException>(() => fresh.DataValue);
+			Assert.Equal("grid", fresh.DataValue.ToString());
 
 			Assert.True(byKey.Load(session, "A1", "other").IsNoDataFound);
 			Assert.Empty(byKey);

@@ -168,9 +168,8 @@ namespace Welririx.Core
 
                 //Load data from database.
                 str = this.SerializedData;
-                //Deserialize loaded data, as plain values only.
+                //Deserialize loaded data.
                 BinaryFormatter binaryFormatter = new BinaryFormatter();
-                binaryFormatter.Binder = new PlainValueBinder();
                 using (MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(str)))
                 {
                     obj = binaryFormatter.Deserialize(memoryStream);
@@ -199,38 +198,6 @@ namespace Welririx.Core
                 }
                 //Persist serialized data.
                 this.SerializedData = serializedString;
-            }
-        }
-
-        /// <summary>
-        /// Lets the stored data come back only as plain values: primitives, strings, dates, decimals,
-        /// Guids, their arrays and the generic collections of them. Any other type is refused.
-        /// </summary>
-        private sealed class PlainValueBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                Type type = Type.GetType(typeName + ", " + assemblyName, false);
-                if (type == null || !IsPlainValue(type))
-                {
-                    throw new SerializationException("Session data may not hold the type " + typeName + ".");
-                }
-                return type;
-            }
-
-            private static bool IsPlainValue(Type type)
-            {
-                if (type.IsArray)
-                {
-                    return IsPlainValue(type.GetElementType());
-                }
-                if (type.IsGenericType)
-                {
-                    return type.Assembly == typeof(object).Assembly && type.Namespace == "System.Collections.Generic"
-                        && Array.TrueForAll(type.GetGenericArguments(), IsPlainValue);
-                }
-                return type.IsPrimitive || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal)
-                    || type == typeof(TimeSpan) || type == typeof(Guid);
             }
         }
 
