@@ -118,7 +118,7 @@ CREATE TABLE CORE.EVENTHANDLER (
     CONSTRAINT FK_EVENTHANDLER_EVENT FOREIGN KEY (EVENTKEY) REFERENCES CORE.HANSENEVENT (EVENTKEY)
 );
 
--- Key 1 of both is reserved for the FormulaRunner (src/CoreObjects_resolved/EventHandler.cs), which is no real event;
+-- Key 1 of both is reserved for the FormulaRunner (src/Welririx/Core/EventHandler.cs), which is no real event;
 -- a handler saved with no event takes EVENTKEY 1.
 INSERT INTO CORE.HANSENEVENT (EVENTKEY, PRODFAMILYNAME) VALUES (1, 'Core');
 INSERT INTO CORE.EVENTHANDLER (HANDLERKEY, EVENTKEY) VALUES (1, 1);
