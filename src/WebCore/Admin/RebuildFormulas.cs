@@ -60,7 +60,7 @@ namespace Welririx.Core
 
 		public RebuildFormulas(string sServerPath, string sProviderName, string sUser)
 		{
-			Result sca = Result.Success;
+			Result res = Result.Success;
 			m_ServerPath = sServerPath;
 			m_ProviderName = sProviderName;
 			m_User = sUser;
@@ -71,22 +71,22 @@ namespace Welririx.Core
 			{
 				this.m_generateForDebug = true;
 			}
-			if (sca.IsSuccess)
+			if (res.IsSuccess)
 			{
-				sca += ServerApplication.GetProvider(m_ProviderName, ref provider) ;
+				res += ServerApplication.GetProvider(m_ProviderName, ref provider) ;
 			}
-			if (sca.IsSuccess)
+			if (res.IsSuccess)
 			{
-				sca += m_Source.Init(null, provider) ;
+				res += m_Source.Init(null, provider) ;
 			}
 			//Get User
-			if (sca.IsSuccess && provider != null)
+			if (res.IsSuccess && provider != null)
 			{
-				sca = ServerApplication.NewUserComponent(provider, out m_AccUser);
-				if (sca.IsSuccess)
+				res = ServerApplication.NewUserComponent(provider, out m_AccUser);
+				if (res.IsSuccess)
 				{
 					m_AccUser.UserName = m_User;
-					sca = m_AccUser.Load();
+					res = m_AccUser.Load();
 				}
 			}
 			if (codeGenOptions == null)
@@ -266,12 +266,12 @@ namespace Welririx.Core
 
 		private static void AppendBuildError(StringCollection busErrors, string family, Result res)
 		{
-			StringBuilder temp = new StringBuilder();
-			temp.Append("Failed to generate ");
-			temp.Append(family);
-			temp.Append(" due to the following errors");
-			temp.Append(res.Description);
-			busErrors.Add(temp.ToString());
+			StringBuilder message = new StringBuilder();
+			message.Append("Failed to generate ");
+			message.Append(family);
+			message.Append(" due to the following errors");
+			message.Append(res.Description);
+			busErrors.Add(message.ToString());
 		}
 
 		private Result GenerateAgencyAssemblies(string sProdFamilyName, IAccessUser dstUser, string sLocationPath, string generationRootPath)
@@ -460,9 +460,9 @@ namespace Welririx.Core
 							new Result(-1, ResultSeverity.Error, e);
 							if (currentClass.name != null)
 							{
-								string bob = "Error occurred parsing AgencyPersonalization.config: " + currentClass.name;
-								appletErrors.Add(bob);
-								ServerApplication.LogEntry(bob);
+								string errorMessage = "Error occurred parsing AgencyPersonalization.config: " + currentClass.name;
+								appletErrors.Add(errorMessage);
+								ServerApplication.LogEntry(errorMessage);
 							}
 							else
 							{
@@ -604,9 +604,9 @@ namespace Welririx.Core
 						{
 							System.IO.Directory.CreateDirectory(System.IO.Path.Combine(sDirPath, "temp"));
 						}
-						System.CodeDom.Compiler.TempFileCollection _TempFileCollection = 
+						System.CodeDom.Compiler.TempFileCollection tempFiles = 
 							new System.CodeDom.Compiler.TempFileCollection(System.IO.Path.Combine(sDirPath, "temp"), m_generateForDebug);
-						cp.TempFiles = _TempFileCollection;
+						cp.TempFiles = tempFiles;
 						
 						if (includeControl)
 						{
@@ -713,7 +713,7 @@ namespace Welririx.Core
 								FileStream fs = File.Open(filePath, FileMode.Create, 
 									FileAccess.Write, FileShare.None);
 								StreamWriter srOutput = new StreamWriter(fs);
-								srOutput.Write(sAllText.ToString());
+								srOutput.Write(sAllText);
 								srOutput.Flush();
 								srOutput.Close();
 								break;
@@ -735,7 +735,7 @@ namespace Welririx.Core
 				while (enumerator.MoveNext())
 				{
 					string sDllNameOut = (string) enumerator.Key;
-					string sDllNameIn = (string) enumerator.Value;
+					string sProdFamilyName = (string) enumerator.Value;
 					
 					string sAssemblyOut = null;
 					string sSuffixedAssemblyOut = null;
@@ -746,7 +746,7 @@ namespace Welririx.Core
 
 						if (dllRes.IsSuccess && sSuffixedAssemblyOut != null && sAssemblyOut != null)
 						{
-							dllRes += BuildEntireDll(sAssemblyOut, sSuffixedAssemblyOut, sDllNameIn);
+							dllRes += BuildEntireDll(sAssemblyOut, sSuffixedAssemblyOut, sProdFamilyName);
 							if (dllRes.HasFailed)
 							{
 								sAllErrors += dllRes.Description;
@@ -781,10 +781,10 @@ namespace Welririx.Core
 				assemblyOut = Path.Combine(ServerApplication.Path, 
 					enhancementDir + "/bin/" + sAssemblyOut);
 
-				bool bFoundHole = true;
+				bool bSeekingHole = true;
 				int iCounter = 0;
 
-				while (bFoundHole)
+				while (bSeekingHole)
 				{
 					if (File.Exists(assemblyOut.Replace(".dll", iCounter.ToString("D3") + ".dll")))
 					{
@@ -803,12 +803,12 @@ namespace Welririx.Core
 								iCounter++;
 								continue;
 							}
-							bFoundHole = false;
+							bSeekingHole = false;
 						}
 					}
 					else
 					{
-						bFoundHole = false;
+						bSeekingHole = false;
 					}
 				}
 				sSuffixedAssemblyOut = sAssemblyOut.Replace(".dll",
@@ -1126,8 +1126,8 @@ namespace Welririx.Core
 					{
 						System.IO.Directory.CreateDirectory(tempDir);
 					}
-					TempFileCollection TempFileCollection = new System.CodeDom.Compiler.TempFileCollection(tempDir, this.m_generateForDebug);
-					compilerParameters.TempFiles = TempFileCollection;
+					TempFileCollection tempFiles = new System.CodeDom.Compiler.TempFileCollection(tempDir, this.m_generateForDebug);
+					compilerParameters.TempFiles = tempFiles;
 					StringWriter stringWriter = new StringWriter();
 					m_codeGen.GenerateCodeFromCompileUnit(codeCompileUnit, stringWriter, codeGenOptions);
 					string[] fullGeneratedCodeLines = stringWriter.ToString().Replace("\r", "").Split('\n');
@@ -1175,7 +1175,7 @@ namespace Welririx.Core
 
 					if (foundStatement)
 					{
-						statementText = fullGeneratedCodeLines[statementLineNum].ToString();
+						statementText = fullGeneratedCodeLines[statementLineNum];
 					}
 					else
 					{
@@ -1579,17 +1579,17 @@ namespace Welririx.Core
 					res = AgencyConfig.GetCompFamilyFileName(Moniker.GetAgencyName(filename), Moniker.GetFamilyName(filename), ref dllFileName);
 					if (res != Result.NoDataFound)
 					{
-						bool needAdd = false;
+						bool alreadyAdded = false;
 						if (dllFileName != null)
 						{
-							for (int existRuleLib = 0; existRuleLib < uniqueFileNames.Count && !needAdd; existRuleLib++)
+							for (int existRuleLib = 0; existRuleLib < uniqueFileNames.Count && !alreadyAdded; existRuleLib++)
 							{
 								if ((string)uniqueFileNames[existRuleLib] == dllFileName)
 								{
-									needAdd = true;
+									alreadyAdded = true;
 								}
 							}
-							if (!needAdd)
+							if (!alreadyAdded)
 							{
 								uniqueFileNames.Add(dllFileName);
 							}                           
@@ -1624,11 +1624,11 @@ namespace Welririx.Core
 					if (filename.ToUpper().StartsWith("WELRIRIX"))
 					{
 						ArrayList aListOfFiles = GetFileNamesForAgencyExtensions(filename);
-						foreach (String filenames in aListOfFiles)
+						foreach (String extensionFileName in aListOfFiles)
 						{
-							if (!uniqueFileNames.Contains(filenames))
+							if (!uniqueFileNames.Contains(extensionFileName))
 							{
-								uniqueFileNames.Add(filenames);
+								uniqueFileNames.Add(extensionFileName);
 							}
 						}
 					}
@@ -1653,10 +1653,10 @@ namespace Welririx.Core
 					{						
 						if (currentString.StartsWith(ServerApplication.AgencyName))
 						{
-							string[] abc = currentString.Split('.');
-							if (abc.Length > 0 && abc[0].ToUpper().CompareTo(ServerApplication.AgencyName.ToUpper()) == 0)
+							string[] nameParts = currentString.Split('.');
+							if (nameParts.Length > 0 && nameParts[0].ToUpper().CompareTo(ServerApplication.AgencyName.ToUpper()) == 0)
 							{
-								Welririx.Core.AgencyUtils.AgencyConfig.GetCompFamilyFileName(ServerApplication.AgencyName, abc[1], ref sAssembly);
+								Welririx.Core.AgencyUtils.AgencyConfig.GetCompFamilyFileName(ServerApplication.AgencyName, nameParts[1], ref sAssembly);
 								if (sAssembly != null && !allAgencyAssemblies.Contains(sAssembly))
 								{
 									allAgencyAssemblies.Add(sAssembly);

@@ -105,10 +105,9 @@ namespace Welririx.Core
 		#region deserialization stuff
 		public static AgencyPersonalizationConfig AgencyConfigDeserialize(string file)
 		{
-			Result r = Result.Success;
 			FileStream fs = null;
 
-			AgencyPersonalizationConfig o = new AgencyPersonalizationConfig();
+			AgencyPersonalizationConfig config = new AgencyPersonalizationConfig();
 			FileInfo FI = new FileInfo(file);
 			if (FI.Exists)
 			{
@@ -117,7 +116,7 @@ namespace Welririx.Core
 					XmlSerializer formatter = new XmlSerializer(typeof(AgencyPersonalizationConfig));
 					fs = new FileStream(file, FileMode.Open);
 
-					o = (AgencyPersonalizationConfig)formatter.Deserialize(fs);
+					config = (AgencyPersonalizationConfig)formatter.Deserialize(fs);
 				}
 				catch (Exception e)
 				{
@@ -134,7 +133,7 @@ namespace Welririx.Core
 				new Result(900002, ResultSeverity.Warning, "AgencyPersonalization.config not found");
 			}
 
-			return o;
+			return config;
 		}		
 		#endregion
 	}

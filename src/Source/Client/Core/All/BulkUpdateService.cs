@@ -76,7 +76,7 @@ namespace Welririx.Core {
 					}
 					res = parentComponent.UpdateAll(parentComponent as Component);
 					if (res.HasFailed) {
-						errors.Add(new BulkUpdateError(res, (IComponent)parentComponent));
+						errors.Add(new BulkUpdateError(res, parentComponent));
 					} else {
 						successes++;
 					}
@@ -176,7 +176,7 @@ namespace Welririx.Core {
 			string typeName = Moniker.GetMonikerName(type);
 			string pfTypeName = Moniker.GetFamilyName(typeName);
 			string compTypeName = Moniker.GetCompName(typeName);
-			CDBProvider provider = ((IReadOnlyComponent)UserSecurityService.CurrentUser).GetProvider();
+			CDBProvider provider = UserSecurityService.CurrentUser.GetProvider();
 			DataSet ds;
 			try {
 				res = DataServices.ExecSQL(provider, string.Format(sqlQuery, EscapeSqlLiteral(pfTypeName), EscapeSqlLiteral(compTypeName)), null, out ds);
@@ -200,7 +200,7 @@ namespace Welririx.Core {
 								criteria.Add(new IDOperativeByCommonID(refPFName, refTable + "." + refColCID, ComparisonOperator.Equal, pk));
 								DBOperativeCollection order = new DBOperativeCollection();
 								order.Add(new IDOperativeByCommonID(refPFName, refTable + "." + refColCID));
-								Result loadRes = ((IComponent)collection).Load(null, criteria, order);
+								Result loadRes = collection.Load(null, criteria, order);
 								if (loadRes.IsSuccess) {
 									foreach (IComponent aRec in collection) {
 										if (((Component)aRec).IsLicensed) {
@@ -217,7 +217,7 @@ namespace Welririx.Core {
 								}
 								if (loadRes.HasFailed) {
 									res += loadRes;
-									errors.Add(new BulkUpdateError(loadRes, (IComponent)collection));
+									errors.Add(new BulkUpdateError(loadRes, collection));
 								}
 							}
 							catch (Exception e) {
