@@ -226,12 +226,12 @@ namespace Welririx.Core
 
 		public void AddExtraDll(string[] extraDlls)
 		{
-			string triplet = ExtraDllDelimiter.ToString();
+			string delimiter = ExtraDllDelimiter.ToString();
 			if (!string.IsNullOrEmpty(ExtraDLLsToInclude))
 			{
 				if (!ExtraDLLsToInclude.EndsWith(ExtraDllDelimiter.ToString()))
 				{
-					ExtraDLLsToInclude += triplet;
+					ExtraDLLsToInclude += delimiter;
 				}
 			}
 

@@ -164,9 +164,9 @@ namespace Welririx.Core
                         {
                             foreach (IEventHandler handler in eventHandlers)
                             {
-                                IComponent device = null;
-                                this.FindByKey(handler.HandlerKey, ref device);
-                                if (device == null)
+                                IComponent existingHandler = null;
+                                this.FindByKey(handler.HandlerKey, ref existingHandler);
+                                if (existingHandler == null)
                                 {
                                     this.Add(handler);
                                     sAllHandlerNames = sAllHandlerNames + handler.HandlerDisplayName.ToString() + "\n";

@@ -54,7 +54,7 @@ namespace Welririx.Core
         {
             get
             {
-                return (int)_eventHandlerDisplayBaseData.EHDISPLAYKEY;
+                return _eventHandlerDisplayBaseData.EHDISPLAYKEY;
             }
             set
             {
@@ -64,7 +64,7 @@ namespace Welririx.Core
                 // Find our whether we have to fire the event.
                 bool bRaiseEvent = false;
 
-                if ((int)_eventHandlerDisplayBaseData.EHDISPLAYKEY != value)
+                if (_eventHandlerDisplayBaseData.EHDISPLAYKEY != value)
                 {
                     _eventHandlerDisplayBaseData.SetDirty("EHDISPLAYKEY");
                     bRaiseEvent = true;
@@ -129,7 +129,7 @@ namespace Welririx.Core
             {
                 case "EHDISPLAYKEY":
                     {
-                        val = (int)_eventHandlerDisplayBaseData.EHDISPLAYKEY;
+                        val = _eventHandlerDisplayBaseData.EHDISPLAYKEY;
                         break;
                     }
                 default:
@@ -157,8 +157,7 @@ namespace Welririx.Core
         protected override Result GetTheSchemaTable(out SchemaTable oTable)
         {
             oTable = null;
-            Result oRes = EventHandlerDisplayBase.GetSchemaTable(out oTable);
-            return oRes;
+            return EventHandlerDisplayBase.GetSchemaTable(out oTable);
         }
         /// <summary>
         /// Set the value of the named property

@@ -77,7 +77,7 @@ namespace Welririx.Core
             System.Data.DataSet oDataSet = null;
             aMetaDB = new System.Collections.ArrayList();
 
-            oResult = Welririx.Core.DataServices.ExecSQL( oProvider, "sp_databases", (DBParameterCollection)null, out oDataSet );
+            oResult = Welririx.Core.DataServices.ExecSQL( oProvider, "sp_databases", null, out oDataSet );
 
             if ( oDataSet.Tables[0].Rows.Count > 0 && oResult.IsSuccess )
             {
@@ -107,7 +107,7 @@ namespace Welririx.Core
 
             if ( aMetaDB != null && oResult.IsSuccess )
             {
-                oResult = DataServices.ExecSQL( this.GetProvider(), sSql, (DBParameterCollection)null, out oDataSet );
+                oResult = DataServices.ExecSQL( this.GetProvider(), sSql, null, out oDataSet );
 
                 if ( oDataSet.Tables[0].Rows.Count > 0 )
                 {
@@ -118,7 +118,7 @@ namespace Welririx.Core
                 {
                     sSql = "select max( EVENTKEY ) from [" + sDataBase.Replace( "]", "]]" ) + "].CORE.HANSENEVENT";
 
-                    oResult = DataServices.ExecSQL( this.GetProvider(), sSql, (DBParameterCollection)null, out oDataSet );
+                    oResult = DataServices.ExecSQL( this.GetProvider(), sSql, null, out oDataSet );
 
                     if ( oDataSet.Tables[0].Rows.Count > 0 )
                     {
@@ -132,7 +132,7 @@ namespace Welririx.Core
 
                 sSql = "DBCC CHECKIDENT( 'CORE.HANSENEVENT', RESEED, " + aEventKeys[aEventKeys.Count - 1] + " )";
 
-                oResult = DataServices.ExecSQL( this.GetProvider(), sSql, (DBParameterCollection)null, out oDataSet );
+                oResult = DataServices.ExecSQL( this.GetProvider(), sSql, null, out oDataSet );
 
                 if ( oResult.IsSuccess )
                 {
@@ -140,7 +140,7 @@ namespace Welririx.Core
                     {
                         sSql = "DBCC CHECKIDENT( '[" + sDataBase.Replace( "]", "]]" ).Replace( "'", "''" ) + "].CORE.HANSENEVENT', RESEED, " + aEventKeys[aEventKeys.Count - 1] + " )";
 
-                        oResult += DataServices.ExecSQL( this.GetProvider(), sSql, (DBParameterCollection)null, out oDataSet );
+                        oResult += DataServices.ExecSQL( this.GetProvider(), sSql, null, out oDataSet );
                     }
                 }
             }

@@ -129,7 +129,7 @@ namespace Welririx.Core
 		[ClientVisibility(ClientVisibility.VisibilityLevel.ExposeClientOnly)]
 		public override IComponentData UnderlyingDataStore
 		{
-			get { return (IComponentData) _welririxEventBaseData; }
+			get { return _welririxEventBaseData; }
 		}
 
 		#endregion

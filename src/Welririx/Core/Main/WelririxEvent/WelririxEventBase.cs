@@ -156,11 +156,10 @@ namespace Welririx.Core
 			get
 			{
 				IComponent oEventHandlerCollection;
-				Result r = GetChild("Welririx.Core.EventHandlerCollection", "AssociatedEvents", out oEventHandlerCollection);
-				Result result = r;
+				Result result = GetChild("Welririx.Core.EventHandlerCollection", "AssociatedEvents", out oEventHandlerCollection);
 				if(result[0].Code == 30) 
 				{
-					 ((IEventHandlerCollectionBase)(Welririx.Core.IEventHandlerCollection)oEventHandlerCollection).Event = _welririxEventBaseData.EVENTKEY;
+					 ((Welririx.Core.IEventHandlerCollection)oEventHandlerCollection).Event = _welririxEventBaseData.EVENTKEY;
 				}
 				return (Welririx.Core.IEventHandlerCollection)oEventHandlerCollection;
 			} //BC
