@@ -148,14 +148,14 @@ namespace Welririx.Core {
         return _systemInformationBaseData.SYSTEMKEY;
       }
       set {
-        bool isNullHasChanged = false;
+        bool notifyParent = false;
         bool valueChanged = false;
         if ((_systemInformationBaseData.SYSTEMKEY != value)) {
           _systemInformationBaseData.SetDirty("SYSTEMKEY");
           valueChanged = true;
           this.IsValid = false;
           this.IsLoaded = false;
-          isNullHasChanged = true;
+          notifyParent = true;
         }
         if (Component.IsEmptyValue(value)) {
           _systemInformationBaseData.SetNull("SYSTEMKEY");
@@ -165,7 +165,7 @@ namespace Welririx.Core {
           _systemInformationBaseData.SetNotNull("SYSTEMKEY");
           _systemInformationBaseData.SYSTEMKEY = value;
         }
-        if (isNullHasChanged) {
+        if (notifyParent) {
           this.NotifyParent();
         }
         if (valueChanged) {

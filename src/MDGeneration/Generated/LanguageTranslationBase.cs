@@ -166,7 +166,7 @@ namespace Welririx.Core {
                     
                 }
                 
-                if (value == ((CorrespondenceLanguage)(0))) {
+                if (value == CorrespondenceLanguage.None) {
                     _languageTranslationBaseData.SetNull("LANGUAGE");
                     _languageTranslationBaseData.LANGUAGE = Welririx.Core.Business.NullDefault.IntDefault;
                 }
@@ -231,17 +231,17 @@ namespace Welririx.Core {
                 return _languageTranslationBaseData.LANGTRANSKEY;
             }
             set {
+                bool callNotifyParent = false;
                 bool updatePropertyChanged = false;
-                bool updatePropertyChanging = false;
                 if (_languageTranslationBaseData.LANGTRANSKEY != value) {
                     _languageTranslationBaseData.SetDirty("LANGTRANSKEY");
-                    updatePropertyChanging = true;
+                    updatePropertyChanged = true;
                     
                     IsValid = false;
                     
                     IsLoaded = false;
                 
-                    updatePropertyChanged = true;
+                    callNotifyParent = true;
                     
                 }
                 
@@ -254,12 +254,12 @@ namespace Welririx.Core {
                     _languageTranslationBaseData.LANGTRANSKEY = value;
                 }
                 
-                if (updatePropertyChanged) {
+                if (callNotifyParent) {
                     this.NotifyParent();
                 
                 }
                 
-                if (updatePropertyChanging) {
+                if (updatePropertyChanged) {
                     this.InternalOnPropertyChanged("LANGTRANSKEY", _languageTranslationBaseData.LANGTRANSKEY);
                 }
             }

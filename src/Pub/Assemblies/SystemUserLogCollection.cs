@@ -106,10 +106,10 @@ namespace Welririx.Core
         public override object GetDataValue(string name)
         {
             object returnValue = null;
-            string str = name.ToUpper();
-            if (str != null)
+            string colName = name.ToUpper();
+            if (colName != null)
             {
-                if (!(str == "USERLOGKEY"))
+                if (!(colName == "USERLOGKEY"))
                 {
                     return base.GetDataValue(name);
                 }
@@ -132,8 +132,8 @@ namespace Welririx.Core
         public override Result SetDataValue(string name, object value)
         {
             Result retValue = Result.Success;
-            string str = name.ToUpper();
-            if ((str != null) && (str == "USERLOGKEY"))
+            string colName = name.ToUpper();
+            if ((colName != null) && (colName == "USERLOGKEY"))
             {
                 if (value is int)
                 {
@@ -154,7 +154,7 @@ namespace Welririx.Core
                     this._systemUserLogBaseData.SetNotNull("USERLOGKEY");
                     return retValue;
                 }
-                return new Result(0x6d6b, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
+                return new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value) }));
             }
             return base.SetDataValue(name, value);
         }

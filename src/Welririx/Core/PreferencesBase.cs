@@ -137,11 +137,11 @@ namespace Welririx.Core{
 				if (base.CanAutoLoad(@"DATA"))
 				   { LoadByKey(); }
 
-				bool transition = false;
+				bool valueChanged = false;
 				if (_preferencesBaseData.DATA != value)
 				{
 					_preferencesBaseData.SetDirty("DATA");
-					transition = true;
+					valueChanged = true;
 				}
 				if (IsEmptyValue(value))
 				{
@@ -153,7 +153,7 @@ namespace Welririx.Core{
 					_preferencesBaseData.SetNotNull("DATA");
 				   _preferencesBaseData.DATA = value;
 				}
-				if (transition)
+				if (valueChanged)
 				{
 					InternalOnPropertyChanged("DATA", _preferencesBaseData.DATA );
 				}
@@ -173,11 +173,11 @@ namespace Welririx.Core{
 				if (base.CanAutoLoad(@"OBJKEY"))
 				   { LoadByKey(); }
 
-				bool transition = false;
+				bool valueChanged = false;
 				if (_preferencesBaseData.OBJKEY != value)
 				{
 					_preferencesBaseData.SetDirty("OBJKEY");
-					transition = true;
+					valueChanged = true;
 					IsValid = false;
 					if (IsEmptyValue(value))
 					{
@@ -194,7 +194,7 @@ namespace Welririx.Core{
 					_preferencesBaseData.SetNotNull("OBJKEY");
 				   _preferencesBaseData.OBJKEY = value;
 				}
-				if (transition)
+				if (valueChanged)
 				{
 					InternalOnPropertyChanged("OBJKEY", _preferencesBaseData.OBJKEY );
 				}
@@ -214,11 +214,11 @@ namespace Welririx.Core{
 				if (base.CanAutoLoad(@"OBJTYPE"))
 				   { LoadByKey(); }
 
-				bool transition = false;
+				bool valueChanged = false;
 				if (_preferencesBaseData.OBJTYPE != value)
 				{
 					_preferencesBaseData.SetDirty("OBJTYPE");
-					transition = true;
+					valueChanged = true;
 					IsValid = false;
 					if (IsEmptyValue(value))
 					{
@@ -235,7 +235,7 @@ namespace Welririx.Core{
 					_preferencesBaseData.SetNotNull("OBJTYPE");
 				   _preferencesBaseData.OBJTYPE = value;
 				}
-				if (transition)
+				if (valueChanged)
 				{
 					InternalOnPropertyChanged("OBJTYPE", _preferencesBaseData.OBJTYPE );
 				}
@@ -255,15 +255,15 @@ namespace Welririx.Core{
 			}
 			set
 			{
-				bool transition = false;
-				bool internalTransition = false;
+				bool notifyParent = false;
+				bool valueChanged = false;
 				if (_preferencesBaseData.PREFERENCESKEY != value)
 				{
 					_preferencesBaseData.SetDirty("PREFERENCESKEY");
-					internalTransition = true;
+					valueChanged = true;
 					IsValid = false;
 					IsLoaded = false;
-					transition = true;
+					notifyParent = true;
 				}
 				if (IsEmptyValue(value))
 				{
@@ -275,11 +275,11 @@ namespace Welririx.Core{
 					_preferencesBaseData.SetNotNull("PREFERENCESKEY");
 				   _preferencesBaseData.PREFERENCESKEY = value;
 				}
-				if (transition)
+				if (notifyParent)
 				{
 					NotifyParent();
 				}
-				if (internalTransition)
+				if (valueChanged)
 				{
 					InternalOnPropertyChanged("PREFERENCESKEY", _preferencesBaseData.PREFERENCESKEY );
 				}
@@ -536,8 +536,7 @@ namespace Welririx.Core{
 		/// <returns>The name of the table in the database for the specified child collection.</returns>
 		static public string GetTableNameOfChildCollection(string sFKCommonID)
 		{
-			string result = null;
-			return result;
+			return null;
 		}
 
 		/// <summary>

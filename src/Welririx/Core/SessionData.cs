@@ -164,13 +164,13 @@ namespace Welririx.Core
             get
             {
                 object obj;
-                string str;
+                string serializedString;
 
                 //Load data from database.
-                str = this.SerializedData;
+                serializedString = this.SerializedData;
                 //Deserialize loaded data.
                 BinaryFormatter binaryFormatter = new BinaryFormatter();
-                using (MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(str)))
+                using (MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(serializedString)))
                 {
                     obj = binaryFormatter.Deserialize(memoryStream);
                     memoryStream.Close();
@@ -184,9 +184,6 @@ namespace Welririx.Core
                 {
                     throw new ArgumentNullException("");
                 }
-                //Gaurd against type TypeInitilizationException.
-                Type type = value.GetType();
-                string s = type.FullName;
                 //Serialize object.
                 string serializedString;
                 BinaryFormatter binaryFormatter = new BinaryFormatter();

@@ -37,7 +37,7 @@ namespace Welririx.Core
             DBOperativeCollection operativeCollection = new DBOperativeCollection();
 
             operativeCollection.Add(new IDOperativeByCommonID("Core", "SessionData.SessionId",
-                                                              (object) sessionId));
+                                                              sessionId));
 
             return Load(operativeCollection);
         }
@@ -48,12 +48,12 @@ namespace Welririx.Core
             DBOperativeCollection operativeCollection = new DBOperativeCollection();
 
             operativeCollection.Add(new IDOperativeByCommonID("Core", "SessionData.SessionId",
-                                                              (object) sessionId));
+                                                              sessionId));
 
             if (appletId != null)
             {
                 operativeCollection.Add(new IDOperativeByCommonID("Core", "SessionData.AppletId",
-                                                              (object) appletId));
+                                                              appletId));
             }
             else
             {
@@ -62,7 +62,7 @@ namespace Welririx.Core
             }
 
             operativeCollection.Add(new IDOperativeByCommonID("Core", "SessionData.DataKey",
-                                                              (object)dataKey));
+                                                              dataKey));
 
             return Load(operativeCollection);
         }
@@ -73,11 +73,11 @@ namespace Welririx.Core
             DBOperativeCollection operativeCollection = new DBOperativeCollection();
 
             operativeCollection.Add(new IDOperativeByCommonID("Core", "SessionData.SessionId",
-                                                              (object)sessionId));
+                                                              sessionId));
             if (appletId != null)
             {
                 operativeCollection.Add(new IDOperativeByCommonID("Core", "SessionData.AppletId",
-                                                              (object)appletId));
+                                                              appletId));
             }
             else
             {

@@ -451,9 +451,7 @@ namespace Welririx.Core {
         }
         
         public static string GetTableNameOfChildCollection(string sFKCommonID) {
-            String result;
-            result = null;
-            return result;
+            return null;
         }
 
         protected override Result GetTheSchemaTable(out SchemaTable oTable) {

@@ -165,7 +165,7 @@ namespace Welririx.Core
                     }
                     else
                     {
-                        result = new Result(ResultCode.INVALID_PARAMETER, System.String.Empty, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, System.Convert.ToString("System.Int32"), System.Convert.ToString(value)));
+                        result = new Result(ResultCode.INVALID_PARAMETER, System.String.Empty, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", System.Convert.ToString(value)));
                     }
                     break;
                 default:

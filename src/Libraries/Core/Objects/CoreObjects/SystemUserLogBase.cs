@@ -134,16 +134,16 @@ namespace Welririx.Core
 			}
 			set
 			{
+				bool notifyParent = false;
 				bool propertyChanged = false;
-				bool parentNotified = false;
 
 				if( m_Data.USERLOGKEY != value )
 				{
 					m_Data.SetDirty("USERLOGKEY");
-					parentNotified = true;
+					propertyChanged = true;
 					IsValid = false;
 					IsLoaded = false;
-					propertyChanged = true;
+					notifyParent = true;
 				}
 				if( Component.IsEmptyValue( value ) )
 				{
@@ -155,8 +155,8 @@ namespace Welririx.Core
 					m_Data.SetNotNull("USERLOGKEY");
 					m_Data.USERLOGKEY = value;
 				}
-				if(propertyChanged) NotifyParent ();
-				if(parentNotified) InternalOnPropertyChanged( "USERLOGKEY", m_Data.USERLOGKEY );
+				if(notifyParent) NotifyParent ();
+				if(propertyChanged) InternalOnPropertyChanged( "USERLOGKEY", m_Data.USERLOGKEY );
 			}
 		}
 		#endregion
@@ -264,7 +264,6 @@ namespace Welririx.Core
 		protected override Result CheckAllRequired()
 		{
 			Result returnValue = Result.Success;
-			Result tempResult = Result.Success;
 
 			returnValue = base.CheckAllRequired();
 
@@ -277,7 +276,6 @@ namespace Welririx.Core
 		protected override Result CheckChildrenInDatabase()
 		{
 			Result returnValue = Result.Success;
-			Result tempResult = Result.Success;
 
 			returnValue = base.CheckChildrenInDatabase();
 
