@@ -223,7 +223,7 @@ namespace Welririx.Core
                 }
                 else
                 {
-                    r = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.String", System.Convert.ToString(value)}));
+                    r = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.String", System.Convert.ToString(value)}));
                 }
                 break;
             default:

@@ -1180,7 +1180,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1213,7 +1213,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1246,7 +1246,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.DateTime", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.DateTime", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1279,7 +1279,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1312,7 +1312,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1345,7 +1345,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1384,7 +1384,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1417,7 +1417,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1450,7 +1450,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1489,7 +1489,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1527,7 +1527,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.Int32", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1560,7 +1560,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1588,7 +1588,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1621,7 +1621,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1654,7 +1654,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1687,7 +1687,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.DateTime", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.DateTime", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1720,7 +1720,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;
@@ -1753,7 +1753,7 @@ namespace Welririx.Core
 					}
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Warning, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name, "System.String", Convert.ToString(value)}));
                     }
 
                     break;

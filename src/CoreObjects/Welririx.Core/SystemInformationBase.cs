@@ -467,7 +467,7 @@ namespace Welririx.Core {
             }
           }
           else {
-            res = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
+            res = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
                         name, 
                         "System.String", 
                         System.Convert.ToString(value)}));
@@ -491,7 +491,7 @@ namespace Welririx.Core {
             }
           }
           else {
-            res = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
+            res = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
                         name, 
                         "System.DateTime", 
                         System.Convert.ToString(value)}));
@@ -515,7 +515,7 @@ namespace Welririx.Core {
             }
           }
           else {
-            res = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
+            res = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
                         name, 
                         "System.String", 
                         System.Convert.ToString(value)}));
@@ -539,7 +539,7 @@ namespace Welririx.Core {
             }
           }
           else {
-            res = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
+            res = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
                         name, 
                         "System.DateTime", 
                         System.Convert.ToString(value)}));
@@ -563,7 +563,7 @@ namespace Welririx.Core {
             }
           }
           else {
-            res = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
+            res = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
                         name, 
                         "System.DateTime", 
                         System.Convert.ToString(value)}));
@@ -587,7 +587,7 @@ namespace Welririx.Core {
             }
           }
           else {
-            res = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
+            res = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
                         name, 
                         "System.String", 
                         System.Convert.ToString(value)}));
@@ -611,7 +611,7 @@ namespace Welririx.Core {
             }
           }
           else {
-            res = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
+            res = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
                         name, 
                         "System.DateTime", 
                         System.Convert.ToString(value)}));
@@ -635,7 +635,7 @@ namespace Welririx.Core {
             }
           }
           else {
-            res = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
+            res = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
                         name, 
                         "System.String", 
                         System.Convert.ToString(value)}));
@@ -659,7 +659,7 @@ namespace Welririx.Core {
             }
           }
           else {
-            res = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
+            res = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[] {
                         name, 
                         "System.String", 
                         System.Convert.ToString(value)}));

@@ -90,7 +90,7 @@ namespace Welririx.Core.AccessControl
 				default:
 					return base.SetDataValue(name, value);
 			}
-			return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, name == "USERKEY" ? "System.Int32" : "System.String", Convert.ToString(value)));
+			return new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, name == "USERKEY" ? "System.Int32" : "System.String", Convert.ToString(value)));
 		}
 
 		public static Result GetSchemaTable(out SchemaTable oTable)

@@ -581,7 +581,7 @@ namespace Welririx.Core {
                         }
                     }
                     else {
-                        oDBResult = new Result(28011, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        oDBResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                         name, 
                                         "System.String", 
                                         System.Convert.ToString(value)}));
@@ -607,7 +607,7 @@ namespace Welririx.Core {
                         }
                     }
                     else {
-                        oDBResult = new Result(28011, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        oDBResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                         name, 
                                         "System.DateTime", 
                                         System.Convert.ToString(value)}));
@@ -641,7 +641,7 @@ namespace Welririx.Core {
                         }
                     }
                     else {
-                        oDBResult = new Result(28011, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        oDBResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                         name, 
                                         "System.String", 
                                         System.Convert.ToString(value)}));
@@ -669,7 +669,7 @@ namespace Welririx.Core {
                         }
                     }
                     else {
-                        oDBResult = new Result(28011, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        oDBResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                         name, 
                                         "System.Int32", 
                                         System.Convert.ToString(value)}));
@@ -707,7 +707,7 @@ namespace Welririx.Core {
                         }
                         }
                         else {
-                            oDBResult = new Result(28011, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                            oDBResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.Int32", 
                                             System.Convert.ToString(value)}));
@@ -734,7 +734,7 @@ namespace Welririx.Core {
                         }
                     }
                     else {
-                        oDBResult = new Result(28011, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        oDBResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                         name, 
                                         "System.String", 
                                         System.Convert.ToString(value)}));
@@ -760,7 +760,7 @@ namespace Welririx.Core {
                         }
                     }
                     else {
-                        oDBResult = new Result(28011, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        oDBResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                         name, 
                                         "System.DateTime", 
                                         System.Convert.ToString(value)}));
@@ -786,7 +786,7 @@ namespace Welririx.Core {
                         }
                     }
                     else {
-                        oDBResult = new Result(28011, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        oDBResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                         name, 
                                         "System.String", 
                                         System.Convert.ToString(value)}));
@@ -812,7 +812,7 @@ namespace Welririx.Core {
                         }
                     }
                     else {
-                        oDBResult = new Result(28011, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        oDBResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Fail, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                         name, 
                                         "System.String", 
                                         System.Convert.ToString(value)}));

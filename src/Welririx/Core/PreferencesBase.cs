@@ -598,7 +598,7 @@ namespace Welririx.Core{
 				   }
 				   else
 				   {
-					   result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+					   result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
 				   }
 				   break;
 				case @"ADDDTTM":
@@ -623,7 +623,7 @@ namespace Welririx.Core{
 				   }
 				   else
 				   {
-					   result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
+					   result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
 				   }
 				   break;
 				case @"DATA":
@@ -648,7 +648,7 @@ namespace Welririx.Core{
 				   }
 				   else
 				   {
-					   result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+					   result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
 				   }
 				   break;
 				case @"MODBY":
@@ -673,7 +673,7 @@ namespace Welririx.Core{
 				   }
 				   else
 				   {
-					   result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+					   result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
 				   }
 				   break;
 				case @"MODDTTM":
@@ -698,7 +698,7 @@ namespace Welririx.Core{
 				   }
 				   else
 				   {
-					   result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
+					   result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
 				   }
 				   break;
 				case @"OBJKEY":
@@ -728,7 +728,7 @@ namespace Welririx.Core{
 				   }
 				   else
 				   {
-					   result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+					   result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
 				   }
 				   break;
 				case @"OBJTYPE":
@@ -758,7 +758,7 @@ namespace Welririx.Core{
 				   }
 				   else
 				   {
-					   result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+					   result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
 				   }
 				   break;
 				case @"PREFERENCESKEY":
@@ -784,7 +784,7 @@ namespace Welririx.Core{
 				   }
 				   else
 				   {
-					   result = new Result(28011L, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
+					   result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
 				   }
 				   break;
 				default:

@@ -190,7 +190,7 @@ namespace Welririx.Core
                     InternalOnPropertyChanged("PREFERENCESKEY", _preferencesBaseData.PREFERENCESKEY);
 			  }
 			  else
-			  	r = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+			  	r = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 			  break;
 			default:
 				r = base.SetDataValue(name, value);

@@ -235,7 +235,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						result = new Result(28011L, ResultSeverity.FatalError,
+						result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.FatalError,
 						   LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 					}
 					break;

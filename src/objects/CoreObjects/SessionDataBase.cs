@@ -485,7 +485,7 @@ namespace Welririx.Core {
                             this._sessionDataBaseData.SetNotNull("ADDBY");
                         }
                     } else {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.String", 
                                             System.Convert.ToString(value)}));
@@ -507,7 +507,7 @@ namespace Welririx.Core {
                             this._sessionDataBaseData.SetNotNull("ADDDTTM");
                         }
                     } else {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.DateTime", 
                                             System.Convert.ToString(value)}));
@@ -533,7 +533,7 @@ namespace Welririx.Core {
                             this._sessionDataBaseData.SetNotNull("APPLETID");
                         }
                     } else {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.String", 
                                             System.Convert.ToString(value)}));
@@ -559,7 +559,7 @@ namespace Welririx.Core {
                             this._sessionDataBaseData.SetNotNull("DATAKEY");
                         }
                     } else {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.String", 
                                             System.Convert.ToString(value)}));
@@ -581,7 +581,7 @@ namespace Welririx.Core {
                             this._sessionDataBaseData.SetNotNull("MODBY");
                         }
                     } else {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.String", 
                                             System.Convert.ToString(value)}));
@@ -603,7 +603,7 @@ namespace Welririx.Core {
                             this._sessionDataBaseData.SetNotNull("MODDTTM");
                         }
                     } else {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.DateTime", 
                                             System.Convert.ToString(value)}));
@@ -625,7 +625,7 @@ namespace Welririx.Core {
                             this._sessionDataBaseData.SetNotNull("SESSIONDATAKEY");
                         }
                     } else {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.Int32", 
                                             System.Convert.ToString(value)}));
@@ -651,7 +651,7 @@ namespace Welririx.Core {
                             this._sessionDataBaseData.SetNotNull("SESSIONID");
                         }
                     } else {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.String", 
                                             System.Convert.ToString(value)}));
@@ -673,7 +673,7 @@ namespace Welririx.Core {
                             this._sessionDataBaseData.SetNotNull("VALUE");
                         }
                     } else {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
+                        result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new string[] {
                                             name, 
                                             "System.String", 
                                             System.Convert.ToString(value)}));

@@ -277,7 +277,7 @@ namespace Welririx.Core
                         }	
                         else
                         {
-                            oResult = new Result( 28011, ResultSeverity.Error, LoadLocalString( "Component_ErrorInvalidValue"  , new string[] { name, "System.Int32", Convert.ToString( value )} ) );
+                            oResult = new Result( ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString( "Component_ErrorInvalidValue"  , new string[] { name, "System.Int32", Convert.ToString( value )} ) );
                         }
                     }
                     break;

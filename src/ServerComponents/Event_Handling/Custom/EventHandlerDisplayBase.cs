@@ -786,7 +786,7 @@ namespace Welririx.Core
 				}//End if
 				else
 				{
-					sReturn = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
+					sReturn = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
 				}//End else
 					break;
 				case "ADDDTTM" : 
@@ -808,7 +808,7 @@ namespace Welririx.Core
 				}//End if
 				else
 				{
-					sReturn = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.DateTime",Convert.ToString(value)));
+					sReturn = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.DateTime",Convert.ToString(value)));
 				}//End else
 					break;
 				case "EHDISPLAYKEY" : 
@@ -831,7 +831,7 @@ namespace Welririx.Core
 				}//End if
 				else
 				{
-					sReturn = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.Int32",Convert.ToString(value)));
+					sReturn = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.Int32",Convert.ToString(value)));
 				}//End else
 					break;
 				case "EXCEPTIONS" : 
@@ -858,7 +858,7 @@ namespace Welririx.Core
 				}//End if
 				else
 				{
-					sReturn = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
+					sReturn = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
 				}//End else
 					break;
 				case "METHODNAME" : 
@@ -885,7 +885,7 @@ namespace Welririx.Core
 				}//End if
 				else
 				{
-					sReturn = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
+					sReturn = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
 				}//End else
 					break;
 				case "MODBY" : 
@@ -907,7 +907,7 @@ namespace Welririx.Core
 				}//End if
 				else
 				{
-					sReturn = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
+					sReturn = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
 				}//End else
 					break;
 				case "MODDTTM" : 
@@ -929,7 +929,7 @@ namespace Welririx.Core
 				}//End if
 				else
 				{
-					sReturn = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.DateTime",Convert.ToString(value)));
+					sReturn = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.DateTime",Convert.ToString(value)));
 				}//End else
 					break;
 				case "SHOW" : 
@@ -951,7 +951,7 @@ namespace Welririx.Core
 				}//End if
 				else
 				{
-					sReturn = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
+					sReturn = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
 				}//End else
 					break;
 				case "TYPE" : 
@@ -978,7 +978,7 @@ namespace Welririx.Core
 				}//End if
 				else
 				{
-					sReturn = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
+					sReturn = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",name,"System.String",Convert.ToString(value)));
 				}//End else
 					break;
 				default:

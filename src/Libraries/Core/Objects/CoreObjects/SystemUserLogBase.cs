@@ -506,7 +506,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						returnResult = new Result(28011L, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "USRNAME", null, 0, 0, -1 );
+						returnResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "USRNAME", null, 0, 0, -1 );
 					}
 					break;
 				case "WINDOWSNAME":
@@ -530,7 +530,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						returnResult = new Result(28011L, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "WINDOWSNAME", null, 0, 0, -1 );
+						returnResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "WINDOWSNAME", null, 0, 0, -1 );
 					}
 					break;
 				case "VALIDSESSION":
@@ -554,7 +554,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						returnResult = new Result(28011L, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "VALIDSESSION", null, 0, 0, -1 );
+						returnResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "VALIDSESSION", null, 0, 0, -1 );
 					}
 					break;
 				case "ADDBY":
@@ -578,7 +578,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						returnResult = new Result(28011L, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "ADDBY", null, 0, 0, -1 );
+						returnResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "ADDBY", null, 0, 0, -1 );
 					}
 					break;
 				case "MODBY":
@@ -602,7 +602,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						returnResult = new Result(28011L, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "MODBY", null, 0, 0, -1 );
+						returnResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "MODBY", null, 0, 0, -1 );
 					}
 					break;
 				case "ADDDTTM":
@@ -626,7 +626,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						returnResult = new Result(28011L, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.DateTime",Convert.ToString(value)}), "", "", "ADDDTTM", null, 0, 0, -1 );
+						returnResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.DateTime",Convert.ToString(value)}), "", "", "ADDDTTM", null, 0, 0, -1 );
 					}
 					break;
 				case "MODDTTM":
@@ -650,7 +650,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						returnResult = new Result(28011L, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.DateTime",Convert.ToString(value)}), "", "", "MODDTTM", null, 0, 0, -1 );
+						returnResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.DateTime",Convert.ToString(value)}), "", "", "MODDTTM", null, 0, 0, -1 );
 					}
 					break;
 				case "USERLOGKEY":
@@ -676,7 +676,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						returnResult = new Result(28011L, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.Int32",Convert.ToString(value)}), "", "", "USERLOGKEY", null, 0, 0, -1 );
+						returnResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.Int32",Convert.ToString(value)}), "", "", "USERLOGKEY", null, 0, 0, -1 );
 					}
 					break;
 				case "SESSIONID":
@@ -700,7 +700,7 @@ namespace Welririx.Core
 					}
 					else
 					{
-						returnResult = new Result(28011L, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "SESSIONID", null, 0, 0, -1 );
+						returnResult = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", new string[]{name,"System.String",Convert.ToString(value)}), "", "", "SESSIONID", null, 0, 0, -1 );
 					}
 					break;
 				default :

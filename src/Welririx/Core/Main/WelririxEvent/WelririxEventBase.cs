@@ -1244,7 +1244,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1274,7 +1274,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1309,7 +1309,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1339,7 +1339,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1367,7 +1367,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1397,7 +1397,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1429,7 +1429,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1459,7 +1459,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1489,7 +1489,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1519,7 +1519,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1549,7 +1549,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1584,7 +1584,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1614,7 +1614,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1644,7 +1644,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
@@ -1679,7 +1679,7 @@ return ("");
 						}//tif:valiedvalue
 						else
 						{//telif:invalidvalue
-						    result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						    result = new Result(ResultCode.INVALID_PARAMETER, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 						}//telif:invalidvalue
 						break;
 					}
